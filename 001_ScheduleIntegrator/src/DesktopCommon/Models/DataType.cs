@@ -1,0 +1,11 @@
+namespace DesktopCommon.Models {
+    /// <summary>
+    /// Kinds of column data; Float is listed separately from Numeric.
+    /// </summary>
+    enum DataType {
+        String,
+        Numeric,
+        Date,
+        Float
+    }
+}

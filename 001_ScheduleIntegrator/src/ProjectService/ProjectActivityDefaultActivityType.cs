@@ -1,0 +1,36 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace ScheduleIntegrator.ProjectService
+{
+    [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "http://xmlns.oracle.com/Primavera/P6/WS/Project/V1")]
+    public enum ProjectActivityDefaultActivityType
+    {
+        /// <remarks/>
+        [XmlEnumAttribute("Task Dependent")]
+        TaskDependent,
+
+        /// <remarks/>
+        [XmlEnumAttribute("Resource Dependent")]
+        ResourceDependent,
+
+        /// <remarks/>
+        [XmlEnumAttribute("Level of Effort")]
+        LevelofEffort,
+
+        /// <remarks/>
+        [XmlEnumAttribute("Start Milestone")]
+        StartMilestone,
+
+        /// <remarks/>
+        [XmlEnumAttribute("Finish Milestone")]
+        FinishMilestone,
+
+        /// <remarks/>
+        [XmlEnumAttribute("WBS Summary")]
+        WBSSummary,
+    }
+}

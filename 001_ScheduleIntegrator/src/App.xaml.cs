@@ -28,12 +28,12 @@ namespace ScheduleIntegrator
 
 		internal void Application_Startup(object sender, System.Windows.StartupEventArgs e)
 		{
-			_logger.Info($"Starting {System.AppDomain.CurrentDomain.ApplicationIdentity}");
+			_logger.Info($"Starting {System.AppDomain.CurrentDomain.FriendlyName}");
 		}
 
 		internal void Application_Exit(object sender, System.Windows.ExitEventArgs e)
 		{
-			_logger.Info($"Exiting {System.AppDomain.CurrentDomain.ApplicationIdentity}");
+			_logger.Info($"Exiting {System.AppDomain.CurrentDomain.FriendlyName}");
 		}
 	}
 }

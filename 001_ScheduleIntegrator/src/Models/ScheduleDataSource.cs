@@ -202,13 +202,14 @@ namespace ScheduleIntegrator.Models
                                             currentDataDate.Value);
             double actualDurationHours = 0;
             // The start day and the finish day are added here, and the loop below adds only the
-            // days strictly between them. A single-day activity therefore counts its day twice.
+            // days strictly between them. A single-day activity counts its day once.
             actualDurationHours += GetHoursForDay(td.StartDate, calendarInfo, actualRange);
-            actualDurationHours += GetHoursForDay(td.FinishDate, calendarInfo, actualRange);
-            DateTime actualDate = td.StartDate;
+            if (td.FinishDate.Date != td.StartDate.Date)
+                actualDurationHours += GetHoursForDay(td.FinishDate, calendarInfo, actualRange);
+            DateTime actualDate = td.StartDate.Date;
             // The day range runs to td.FinishDate, not to the clamped data date. Days after the
             // data date still contribute 0 hours, because of the overlap test in GetHoursForDay.
-            while ((actualDate = actualDate.AddDays(1)) < td.FinishDate)
+            while ((actualDate = actualDate.AddDays(1)) < td.FinishDate.Date)
             {
                 actualDurationHours += GetHoursForDay(actualDate, calendarInfo, actualRange);
             }
@@ -220,9 +221,8 @@ namespace ScheduleIntegrator.Models
                                                DateRange activityDR)
         {
             // Holidays are stored as OLE Automation/Excel serial dates counted from 1899-12-30,
-            // including a time fraction. A holiday matches only if its stored value equals this
-            // day's value exactly, time of day included.
-            double excelDate = (day - new DateTime(1899, 12, 30)).TotalDays;
+            // as whole days. A holiday matches the day's date whatever its time of day.
+            double excelDate = (day.Date - new DateTime(1899, 12, 30)).TotalDays;
             if (calendarInfo.Holidays.Contains(excelDate))
             {
                 return 0;

@@ -124,32 +124,6 @@ namespace ScheduleIntegrator.ActivityCodeAssignmentService {
         /// <summary>
         /// Initializes a new instance of the <see cref="ActivityCodeAssignmentPortTypeClient"/> class.
         /// </summary>
-        /// <param name="endpointConfigurationName">Configuration name.</param>
-        public ActivityCodeAssignmentPortTypeClient(string endpointConfigurationName) : 
-                base(endpointConfigurationName) {
-        }
-        
-        /// <summary>
-        /// Initializes a new instance of the <see cref="ActivityCodeAssignmentPortTypeClient"/> class.
-        /// </summary>
-        /// <param name="endpointConfigurationName">Configuration name.</param>
-        /// <param name="remoteAddress">Remote address.</param>
-        public ActivityCodeAssignmentPortTypeClient(string endpointConfigurationName, string remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
-        }
-        
-        /// <summary>
-        /// Initializes a new instance of the <see cref="ActivityCodeAssignmentPortTypeClient"/> class.
-        /// </summary>
-        /// <param name="endpointConfigurationName">Configuration name.</param>
-        /// <param name="remoteAddress">Remote address.</param>
-        public ActivityCodeAssignmentPortTypeClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
-        }
-        
-        /// <summary>
-        /// Initializes a new instance of the <see cref="ActivityCodeAssignmentPortTypeClient"/> class.
-        /// </summary>
         /// <param name="binding">The binding to be used for the endpoint.</param>
         /// <param name="remoteAddress">The remote address for the endpoint.</param>
         public ActivityCodeAssignmentPortTypeClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 

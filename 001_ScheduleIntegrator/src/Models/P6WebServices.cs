@@ -373,7 +373,7 @@ namespace ScheduleIntegrator.Models
             {
                 Field = new RelationshipFieldType[] { RelationshipFieldType.ObjectId
                     , RelationshipFieldType.PredecessorActivityObjectId
-                    , RelationshipFieldType.PredecessorActivityType
+                    , RelationshipFieldType.Type
                     , RelationshipFieldType.SuccessorActivityObjectId
                 },
                 Filter = $"{RelationshipFieldType.PredecessorProjectObjectId} = {projId}"
@@ -394,7 +394,6 @@ namespace ScheduleIntegrator.Models
             {
                 int predTaskId = rel.PredecessorActivityObjectId;
                 int succTaskId = rel.SuccessorActivityObjectId;
-                // Type is not among the requested fields.
                 var relType = rel.Type;
                 Predecessor pred = new Predecessor() { GanttTaskIndex = predTaskId };
                 switch (relType)

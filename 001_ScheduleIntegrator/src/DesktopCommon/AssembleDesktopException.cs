@@ -1,6 +1,6 @@
 using System;
 
-namespace DesktopCommon
+namespace Assemble.Desktop.Common
 {
     [Serializable]
     class AssembleDesktopException : Exception

@@ -1,6 +1,5 @@
-using VelreMex.Login.Models;
+using Assemble.Desktop.Login.Models;
 using Assemble.Public.Data;
-using Assemble.Public.Data.Projects.UserInteraction;
 using System.Collections.Generic;
 using ScheduleIntegrator.ActivityService;
 

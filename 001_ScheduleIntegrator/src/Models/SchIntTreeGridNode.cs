@@ -1,4 +1,4 @@
-using VelreMex.WpfControl.Models;
+using Assemble.Desktop.WpfControl.Models;
 using Assemble.Public.Data.Grid;
 using Assemble.Public.Data.Projects;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-namespace DesktopCommon.Models {
+namespace Assemble.Desktop.Common.Models {
     /// <summary>
     /// Kinds of column data; Float is listed separately from Numeric.
     /// </summary>

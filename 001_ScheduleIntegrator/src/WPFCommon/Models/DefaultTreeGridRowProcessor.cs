@@ -1,8 +1,8 @@
-using DesktopCommon.Models;
+using Assemble.Desktop.Common.Models;
 using System.Collections.Generic;
-using ViewerControl;
+using Assemble.Desktop.ViewerControl;
 
-namespace WPFCommon.Models {
+namespace Assemble.Desktop.WpfControl.Models {
     /// <summary>
     /// Accepts every row and records its id, then shows the collected viewer ids; it never changes
     /// the row's own Visible flag.

@@ -1,8 +1,8 @@
-using DesktopCommon.Models;
+using Assemble.Desktop.Common.Models;
 using System.Collections.Generic;
-using ViewerControl;
+using Assemble.Desktop.ViewerControl;
 
-namespace WPFCommon.Models {
+namespace Assemble.Desktop.WpfControl.Models {
     /// <summary>
     /// Clears each row's Visible flag and hides the matching objects in the viewer.
     /// </summary>

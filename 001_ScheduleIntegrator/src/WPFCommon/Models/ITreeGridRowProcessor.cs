@@ -1,8 +1,8 @@
-using DesktopCommon.Models;
+using Assemble.Desktop.Common.Models;
 using System.Collections.Generic;
-using ViewerControl;
+using Assemble.Desktop.ViewerControl;
 
-namespace WPFCommon.Models {
+namespace Assemble.Desktop.WpfControl.Models {
     /// <summary>
     /// One strategy per action: choose rows, update each one and record its id, then apply the
     /// collected viewer ids.

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 
-namespace WPFCommon.Models {
+namespace Assemble.Desktop.WpfControl.Models {
     [Obsolete("Not used anymore, incorporated into PropertyPanelUserControl.")]
     class PropertyGroup : PropertyRow {
         internal static string _assemblePropertyGroup = "Assemble";

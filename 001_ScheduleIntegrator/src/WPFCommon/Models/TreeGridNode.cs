@@ -1,10 +1,10 @@
 using Assemble.Public.Data.Grid;
-using DesktopCommon.Models;
+using Assemble.Desktop.Common.Models;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
-namespace WPFCommon.Models {
+namespace Assemble.Desktop.WpfControl.Models {
     /// <summary>
     /// A grouping row that holds child rows and carries no id of its own.
     /// </summary>

@@ -1,15 +1,15 @@
 using Assemble.Public.Data.Grid;
 using Assemble.Public.Data.Projects;
-using DesktopCommon.Models;
+using Assemble.Desktop.Common.Models;
 using System.Collections.Generic;
 using System.ComponentModel;
 
-namespace WPFCommon.Models
+namespace Assemble.Desktop.WpfControl.Models
 {
     public class TreeGridRow : INotifyPropertyChanged
     {
         internal const string _rowId = "Id";
-        const string _modelVersionId = "ModelVersionId";
+        internal const string _modelVersionId = "ModelVersionId";
         internal const string _treeLevel = "tree_level";
 
         protected AssembleId _assembleId;

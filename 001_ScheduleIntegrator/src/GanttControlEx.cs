@@ -24,5 +24,13 @@ namespace ScheduleIntegrator
 		}
 
 		public GanttControlEx() : base() { }
+
+		/// <summary>
+		/// The named part of the control's template, or null when it has none of that name and type.
+		/// </summary>
+		internal T FindName<T>(string name) where T : class
+		{
+			return Template?.FindName(name, this) as T;
+		}
 	}
 }

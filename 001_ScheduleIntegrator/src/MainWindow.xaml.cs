@@ -11,7 +11,6 @@ namespace ScheduleIntegrator {
    using System.Windows.Threading;
    using Assemble.Desktop.ViewerControl;
    using Assemble.Public;
-   using DWF.Models;
    using Syncfusion.UI.Xaml.Grid;
    using Syncfusion.UI.Xaml.TreeGrid;
    using Syncfusion.Windows.Controls.Gantt;

@@ -1,6 +1,5 @@
 using Assemble.Public.Data;
 using Assemble.Public.Data.Projects;
-using Assemble.Public.UserInterface.Design.Edit.Dialog.ModelSummary;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -71,11 +71,11 @@ namespace WpfControlLibrary
                     if (pr.IsAssemble && (pr.Name == "TakeoffQuantity" || pr.Name == "UnitCost" || pr.Name == "AssembleTotalCost") || pr.Source == global::Assemble.Public.Data.Details.DetailsProperty.DetailsPropertySources.Expressions)
                         AddPropToGroup(asmGrp, asmbPropsGrps, pr);
                     else if (pr.IsTypeProperty)
-                        typeGrp.AddChild(new PropertyRow(typeof(PropertyRow), pr.Name, pr.Label, pr.Value?.ToString(), pr.Mask == "numeric" || pr.IsNumeric));
+                        typeGrp.AddChild(new PropertyRow(pr.Name, pr.Label, pr.Value?.ToString(), pr.Mask == "numeric" || pr.IsNumeric));
                     else if (pr.Source == global::Assemble.Public.Data.Details.DetailsProperty.DetailsPropertySources.LibraryObjectModel)
                         AddPropToGroup(modGrp, modGrps, pr);
                     else
-                        misGrp.AddChild(new PropertyRow(typeof(PropertyRow), pr.Name, pr.Label, pr.Value.ToString(), pr.Mask == "numeric" || pr.IsNumeric));
+                        misGrp.AddChild(new PropertyRow(pr.Name, pr.Label, pr.Value.ToString(), pr.Mask == "numeric" || pr.IsNumeric));
                 }
             }
 
@@ -159,12 +159,12 @@ namespace WpfControlLibrary
             if (propertyParameterGroupToPropertyGroupDist.ContainsKey(pr.ParameterGroup))
             {
                 PropertyGroup propertyParameterGroup = propertyParameterGroupToPropertyGroupDist[pr.ParameterGroup];
-                propertyParameterGroup.AddChild(new PropertyRow(typeof(PropertyRow), pr.Name, pr.Label, pr.Value?.ToString(), pr.Mask == "numeric" || pr.IsNumeric));
+                propertyParameterGroup.AddChild(new PropertyRow(pr.Name, pr.Label, pr.Value?.ToString(), pr.Mask == "numeric" || pr.IsNumeric));
             }
             else
             {
                 var newPropertyGroup = new PropertyGroup(pr.ParameterGroup);
-                newPropertyGroup.AddChild(new PropertyRow(typeof(PropertyRow), pr.Name, pr.Label, pr.Value?.ToString(), pr.Mask == "numeric" || pr.IsNumeric));
+                newPropertyGroup.AddChild(new PropertyRow(pr.Name, pr.Label, pr.Value?.ToString(), pr.Mask == "numeric" || pr.IsNumeric));
                 propertyParameterGroupToPropertyGroupDist[pr.ParameterGroup] = newPropertyGroup;
 
                 propertyGroup.AddChild(newPropertyGroup);

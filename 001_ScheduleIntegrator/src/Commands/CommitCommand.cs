@@ -1,7 +1,5 @@
-using ScheduleIntegrator.Views;
 using ScheduleIntegrator.ViewModels;
 using Assemble.Desktop.ViewerControl;
-using Assemble.Public.Security;
 using System.Windows;
 using Assemble.Desktop.WpfControl.Models;
 using ScheduleIntegrator.Models;

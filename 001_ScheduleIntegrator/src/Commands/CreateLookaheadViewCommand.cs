@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
-using ScheduleIntegrator.Views;
 using ScheduleIntegrator.ViewModels;
 using Assemble.Desktop.ViewerControl;
-using Assemble.Public.Security;
 using System.Windows;
 using Assemble.Desktop.WpfControl.Models;
 

@@ -1,11 +1,8 @@
 using System;
 using System.Threading.Tasks;
-using ScheduleIntegrator.Views;
 using ScheduleIntegrator.ViewModels;
 using Assemble.Desktop.ViewerControl;
-using Assemble.Public.Security;
 using System.Windows;
-using Assemble.Public.Entities;
 using Assemble.Desktop.WpfControl.Models;
 
 namespace ScheduleIntegrator.Commands

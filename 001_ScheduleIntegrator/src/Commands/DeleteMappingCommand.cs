@@ -1,4 +1,3 @@
-using ScheduleIntegrator.Views;
 using ScheduleIntegrator.ViewModels;
 
 namespace ScheduleIntegrator.Commands

@@ -1,6 +1,6 @@
 using System.Linq;
 using ScheduleIntegrator.ViewModels;
-using Assemble.Desktop.WpfControl;
+using WpfControlLibrary;
 
 namespace ScheduleIntegrator.Commands
 {

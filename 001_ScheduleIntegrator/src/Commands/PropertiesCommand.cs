@@ -1,5 +1,5 @@
 using ScheduleIntegrator.ViewModels;
-using Assemble.Desktop.WpfControl;
+using WpfControlLibrary;
 using Assemble.Public.Data;
 
 namespace ScheduleIntegrator.Commands

@@ -1,8 +1,6 @@
 using System.Linq;
-using ScheduleIntegrator.Views;
 using ScheduleIntegrator.ViewModels;
 using Assemble.Desktop.ViewerControl;
-using Assemble.Public.Security;
 using System.Windows;
 using Assemble.Desktop.WpfControl.Models;
 using ScheduleIntegrator.Models;

@@ -33,7 +33,7 @@ namespace ScheduleIntegrator.ViewModels
 				_schPropType = value;
 				switch (_schPropType)
 				{
-					case SchToRennotorMappingType.Default:
+					case SchToRennotorMappingType.ActivityProp:
 						SchPropTypeDescr = "Actvty. Prop.:";
 						break;
 					case SchToRennotorMappingType.ActivityCode:

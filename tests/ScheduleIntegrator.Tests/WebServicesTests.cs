@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using P6WebServicesStub;
 using ScheduleIntegrator.Models;
@@ -21,14 +22,26 @@ namespace ScheduleIntegrator.Tests
 
         public WebServicesTests()
         {
+            (_server, Login) = StartServer(true);
+        }
+
+        /// <summary>
+        /// Starts the stand-in on a copy of its sample, without the relationships where they are
+        /// not wanted, and gives the login to it.
+        /// </summary>
+        internal static (SoapServer, DBLoginParams) StartServer(bool relationships)
+        {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             string data = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json");
-            File.Copy(Path.Combine(AppContext.BaseDirectory, "schedule.json"), data);
-            _server = new SoapServer(port, data);
-            Login = new DBLoginParams { DBType = P6DBType.CloudServer, Instance = $"http://127.0.0.1:{port}/p6ws", Username = "planner" };
+            JsonObject sample = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "schedule.json"))).AsObject();
+            if (!relationships)
+                sample.Remove("Relationship");
+            File.WriteAllText(data, sample.ToJsonString());
+            return (new SoapServer(port, data),
+                    new DBLoginParams { DBType = P6DBType.CloudServer, Instance = $"http://127.0.0.1:{port}/p6ws", Username = "planner" });
         }
 
         public void Dispose() => _server.Dispose();

@@ -162,6 +162,14 @@ namespace ScheduleIntegrator.Models
         }
 
         /// <summary>
+        /// True for a getter id that has a TaskDetailsEx property.
+        /// </summary>
+        internal static bool HasTaskDetailsExProperty(string schedulePropertyId)
+        {
+            return _schedulePropToTaskDetailsExMap.ContainsKey(schedulePropertyId);
+        }
+
+        /// <summary>
         /// Gets the last activity's baseline finish date.
         /// </summary>
         /// <param name="spp"></param>

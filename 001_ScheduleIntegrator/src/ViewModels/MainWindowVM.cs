@@ -8,6 +8,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text.Json;
 using System.Text.Json.Serialization;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
@@ -16,6 +17,7 @@ using Assemble.Desktop.WpfControl.Models;
 using Assemble.Public.Data.Grid;
 using Assemble.Public.Data.Projects;
 using NLog;
+using Syncfusion.UI.Xaml.TreeGrid;
 using ScheduleIntegrator.Commands;
 using ScheduleIntegrator.Models;
 
@@ -49,6 +51,8 @@ namespace ScheduleIntegrator.ViewModels
       private HashSet<string> _viewerSelectedIds;
       private ObservableCollection<object> _treeGridSelectedItems;
       private ObservableCollection<object> _scheduleSelectedItems;
+      private ObservableCollection<CompareItem> _compareItems;
+      private CancellationTokenSource _publishCancellation;
 
       /// <summary>
       /// The inventory's element rows by their viewer id.
@@ -76,6 +80,15 @@ namespace ScheduleIntegrator.ViewModels
          GanttCollapseAllCommand = new GanttCollapseAllCommand(this);
          TreeGridExpandAllCommand = new TreeGridExpandAllCommand(this);
          TreeGridCollapseAllCommand = new TreeGridCollapseAllCommand(this);
+         CreateLinkCommand = new CreateLinkCommand(this);
+         DeleteSelectedLinksCommand = new DeleteSelectedLinksCommand(this);
+         DeleteAllLinksCommand = new DeleteAllLinksCommand(this);
+         PublishCommand = new PublishCommand(this);
+         CancelCommand = new CancelCommand(this);
+         CompareCommand = new CompareCommand(this);
+         ShowCompareCommand = new ShowCompareCommand(this);
+         UpdateCommand = new UpdateCommand(this);
+         CommitCommand = new CommitCommand(this);
       }
 
       #endregion
@@ -91,6 +104,15 @@ namespace ScheduleIntegrator.ViewModels
       public ICommand GanttCollapseAllCommand { get; private set; }
       public ICommand TreeGridExpandAllCommand { get; private set; }
       public ICommand TreeGridCollapseAllCommand { get; private set; }
+      public ICommand CreateLinkCommand { get; private set; }
+      public ICommand DeleteSelectedLinksCommand { get; private set; }
+      public ICommand DeleteAllLinksCommand { get; private set; }
+      public ICommand PublishCommand { get; private set; }
+      public ICommand CancelCommand { get; private set; }
+      public ICommand CompareCommand { get; private set; }
+      public ICommand ShowCompareCommand { get; private set; }
+      public ICommand UpdateCommand { get; private set; }
+      public ICommand CommitCommand { get; private set; }
 
       #endregion
 
@@ -105,7 +127,7 @@ namespace ScheduleIntegrator.ViewModels
       /// </summary>
       public FederatedView AssembleView { get; private set; }
 
-      public ScheduleDataSource ScheduleDataSource { get; private set; }
+      public ScheduleDataSource ScheduleDataSource { get; internal set; }
 
       public string Title
       {
@@ -203,6 +225,20 @@ namespace ScheduleIntegrator.ViewModels
 
       public ObservableCollection<object> TreeGridUpdatesSelectedItems { get; set; }
 
+      /// <summary>
+      /// The differences between the model and the schedule that Compare found.
+      /// </summary>
+      public ObservableCollection<CompareItem> CompareItems
+      {
+         get => _compareItems;
+         private set { _compareItems = value; OnPropertyChanged(); }
+      }
+
+      /// <summary>
+      /// The tasks changed by Update that Commit has not sent yet.
+      /// </summary>
+      public List<TaskDetailsEx> UpdatedTasks { get; private set; } = new List<TaskDetailsEx>();
+
       public IList GanttGridSelectedNodes { get; set; }
       public IList GanttFilteredGridSelectedNodes { get; set; }
 
@@ -263,6 +299,7 @@ namespace ScheduleIntegrator.ViewModels
             SchToRennotorMapping.ScheduleActivityCodeTypeIdToInstDict =
                await Task.Run(() => scheduleDataSource.GetScheduleActivityCodeTypeIdToInstDict(projId));
             ScheduleDataSource = scheduleDataSource;
+            UpdatedTasks = new List<TaskDetailsEx>();
             ScheduleItems = new ObservableCollection<TaskDetailsEx>(tasks);
             await Task.Run(() => scheduleDataSource.LoadTaskRelationships(projId));
          }
@@ -390,6 +427,258 @@ namespace ScheduleIntegrator.ViewModels
          {
             ShowError(ex);
          }
+      }
+
+      /// <summary>
+      /// Adds the selected tasks' codes to the links of each selected element.
+      /// </summary>
+      internal void CreateLink()
+      {
+         List<string> codes = SelectedTaskCodes();
+         WriteActivityIds(SelectedElements(), activityCodes => activityCodes.Append(codes));
+      }
+
+      /// <summary>
+      /// Takes the selected tasks' codes out of every element that carries them.
+      /// </summary>
+      internal void DeleteSelectedLinks()
+      {
+         List<string> codes = SelectedTaskCodes();
+         WriteActivityIds(_rowsByViewerId.Values.Where(r => new ActivityCodes(r.ActivityID).Codes.Overlaps(codes)),
+                          activityCodes => activityCodes.Delete(codes));
+      }
+
+      /// <summary>
+      /// Takes all links out of the selected elements.
+      /// </summary>
+      internal void DeleteAllLinks()
+      {
+         WriteActivityIds(SelectedElements(), activityCodes => activityCodes.Delete(null));
+      }
+
+      /// <summary>
+      /// Changes the links of the elements and writes each element's ActivityID, codes of tasks
+      /// in start order, to the model server and to its row.
+      /// </summary>
+      private void WriteActivityIds(IEnumerable<SchIntTreeGridRow> rows, Action<ActivityCodes> change)
+      {
+         try
+         {
+            Dictionary<string, TaskDetailsEx> taskCodeToTaskDict = ScheduleDataSource.GetTaskCodeToTaskDict();
+            var activityIds = new Dictionary<SchIntTreeGridRow, string>();
+            foreach (SchIntTreeGridRow row in rows)
+            {
+               var activityCodes = new ActivityCodes(row.ActivityID);
+               change(activityCodes);
+               activityIds[row] = activityCodes.ToPropertyString(taskCodeToTaskDict) ?? "";
+            }
+            AssembleM.SetPropertyValues(SchIntTreeGridRow._activityId, activityIds.ToDictionary(a => a.Key.AssembleId, a => a.Value));
+            foreach (var activityId in activityIds)
+               activityId.Key.SetActivityId(activityId.Value);
+         }
+         catch (Exception ex)
+         {
+            ShowError(ex);
+         }
+      }
+
+      /// <summary>
+      /// Writes the mapped schedule values of each selected element with links into its model
+      /// properties, off the UI thread; Cancel stops it between elements.
+      /// </summary>
+      internal async Task Publish()
+      {
+         _publishCancellation = new CancellationTokenSource();
+         CancellationToken cancellation = _publishCancellation.Token;
+         IsBusy = true;
+         IsPublishing = true;
+         try
+         {
+            List<SchIntTreeGridRow> elements = SelectedElements().ToList();
+            List<SchToRennotorMapping> mappings = SchIntSettings.SchToAssblMappings;
+            int projId = SchIntSettings.ScheduleProjectId;
+            await Task.Run(() =>
+            {
+               Dictionary<int, Dictionary<int, int>> codeIds = ScheduleDataSource.GetScheduleActivityCodeIds(mappings, projId);
+               Dictionary<int, string> codeValues = ScheduleDataSource.GetActvityCodeIdToValues(mappings, projId);
+               foreach (SchIntTreeGridRow element in elements)
+               {
+                  if (cancellation.IsCancellationRequested)
+                     return;
+                  SchedulePropParams spp = GetSchedulePropParams(element);
+                  if (spp == null)
+                     continue;
+                  foreach (SchToRennotorMapping mapping in mappings)
+                     AssembleM.SetPropertyValues(mapping.RennotorPropertyId, new Dictionary<AssembleId, string>
+                     {
+                        [element.AssembleId] = GetPublishValue(mapping, spp, codeIds, codeValues)
+                     });
+               }
+            });
+         }
+         catch (Exception ex)
+         {
+            ShowError(ex);
+         }
+         finally
+         {
+            IsPublishing = false;
+            IsBusy = false;
+         }
+      }
+
+      internal void Cancel()
+      {
+         _publishCancellation?.Cancel();
+      }
+
+      /// <summary>
+      /// The element's linked tasks in start order, and the first of them not yet complete as the
+      /// next task; null when no task is linked.
+      /// </summary>
+      private SchedulePropParams GetSchedulePropParams(SchIntTreeGridRow element)
+      {
+         Dictionary<string, TaskDetailsEx> taskCodeToTaskDict = ScheduleDataSource.GetTaskCodeToTaskDict();
+         List<TaskDetailsEx> tasks = new ActivityCodes(element.ActivityID).Codes.Where(taskCodeToTaskDict.ContainsKey)
+                                                                                .Select(code => taskCodeToTaskDict[code])
+                                                                                .OrderBy(t => t.StartDate).ToList();
+         return tasks.Count == 0 ? null : new SchedulePropParams(tasks, tasks.FirstOrDefault(t => t.Progress < 100.0));
+      }
+
+      /// <summary>
+      /// The mapping's value: the activity property's getter, or the code of the activity code
+      /// type that the first ("F:") or next ("N:") task has. Dates are written as ISO dates.
+      /// </summary>
+      private static string GetPublishValue(SchToRennotorMapping mapping, SchedulePropParams spp,
+                                            Dictionary<int, Dictionary<int, int>> codeIds, Dictionary<int, string> codeValues)
+      {
+         if (mapping.SchPropType == SchToRennotorMappingType.ActivityCode)
+         {
+            string[] codeType = mapping.SchedulePropertyId.Split(':');
+            TaskDetailsEx task = codeType[0] == "F" ? spp.CronTdes.First() : spp.NextTask;
+            return task != null && codeIds.TryGetValue(task.TaskId, out Dictionary<int, int> taskCodeIds)
+                   && taskCodeIds.TryGetValue(int.Parse(codeType[1]), out int codeId) ? codeValues[codeId] : "";
+         }
+         var scheduleActivityProp = (ScheduleActivityProp)mapping.ScheduleProp;
+         object value = scheduleActivityProp.GetAssembleMethodInfo().Invoke(scheduleActivityProp, new object[] { spp });
+         return value is DateTime date ? date.ToString("yyyy-MM-dd") : Convert.ToString(value) ?? "";
+      }
+
+      /// <summary>
+      /// Compares, for the selected elements, the model values of the mappings that have a task
+      /// property with their next task's values, and lists the differences, the values that do
+      /// not parse and the codes that no task has.
+      /// </summary>
+      internal void Compare()
+      {
+         try
+         {
+            Dictionary<string, TaskDetailsEx> taskCodeToTaskDict = ScheduleDataSource.GetTaskCodeToTaskDict();
+            List<SchToRennotorMapping> mappings = SchIntSettings.SchToAssblMappings
+               .Where(m => m.SchPropType == SchToRennotorMappingType.ActivityProp && ScheduleActivityProp.HasTaskDetailsExProperty(m.SchedulePropertyId)).ToList();
+            var values = new List<(TaskDetailsEx Task, SchToRennotorMapping Mapping, string Value, AssembleId Id)>();
+            var unknownCodes = new List<(string Code, AssembleId Id)>();
+            foreach (SchIntTreeGridRow element in SelectedElements())
+            {
+               unknownCodes.AddRange(new ActivityCodes(element.ActivityID).Codes.Where(c => !taskCodeToTaskDict.ContainsKey(c)).Select(c => (c, element.AssembleId)));
+               TaskDetailsEx nextTask = GetSchedulePropParams(element)?.NextTask;
+               if (nextTask == null || mappings.Count == 0)
+                  continue;
+               var properties = AssembleM.GetDetails(element.AssembleId).Properties;
+               values.AddRange(mappings.Select(m => (nextTask, m, properties.FirstOrDefault(p => p.Name == m.RennotorPropertyId)?.Value?.ToString() ?? "", element.AssembleId)));
+            }
+            var compareItems = new ObservableCollection<CompareItem>();
+            foreach (var same in values.GroupBy(v => (v.Task, v.Mapping, v.Value)))
+            {
+               CompareItem compareItem = GetCompareItem(same.Key.Task, same.Key.Mapping, same.Key.Value, same.Select(v => v.Id).ToList());
+               if (!compareItem.IsSame())
+                  compareItems.Add(compareItem);
+            }
+            foreach (var code in unknownCodes.GroupBy(c => c.Code))
+               compareItems.Add(new CompareItemTaskCode(code.Count(), code.Key, code.Select(c => c.Id).ToList()));
+            CompareItems = compareItems;
+         }
+         catch (Exception ex)
+         {
+            ShowError(ex);
+         }
+      }
+
+      private static CompareItem GetCompareItem(TaskDetailsEx task, SchToRennotorMapping mapping, string value, List<AssembleId> ids)
+      {
+         try
+         {
+            Type type = mapping.TaskDetailsExPropInfo.PropertyType;
+            if (type == typeof(double) || type == typeof(double?))
+               return new CompareItemDouble(task, mapping, ids.Count, value, ids, mapping.TaskDetailsExPropertyId);
+            return new CompareItemDateTime(task, mapping, ids.Count, value, ids, mapping.TaskDetailsExPropertyId);
+         }
+         catch (ScheduleIntegratorException)
+         {
+            return new CompareItemError(ids.Count, value, ids, mapping.TaskDetailsExPropertyId);
+         }
+      }
+
+      /// <summary>
+      /// Selects the elements of the chosen compare rows, in the viewer too.
+      /// </summary>
+      internal void ShowCompare(ViewerWindowsFormHost viewerWindowsFormHost)
+      {
+         SelectElements(TreeGridUpdatesSelectedItems.Where(o => o is CompareItemUpdate || o is CompareItemError)
+                                                    .SelectMany(o => ((CompareItem)o).RennotorIds)
+                                                    .Select(id => id.ViewerId).Where(_rowsByViewerId.ContainsKey)
+                                                    .Select(id => _rowsByViewerId[id]), FocusControl.None);
+      }
+
+      internal void Update(SfTreeGrid treeGrid) => UpdateTasks();
+
+      /// <summary>
+      /// Writes the model value of each chosen compare row into its task, which then waits in
+      /// UpdatedTasks to be committed; the row leaves the list.
+      /// </summary>
+      internal void UpdateTasks()
+      {
+         foreach (CompareItemUpdate compareItem in TreeGridUpdatesSelectedItems.OfType<CompareItemUpdate>().ToList())
+         {
+            compareItem.SchToRennotorMapping.TaskDetailsExPropInfo.SetValue(compareItem.TaskDetailsEx, compareItem.GetTaskDetailsUpdateValue());
+            if (!UpdatedTasks.Contains(compareItem.TaskDetailsEx))
+               UpdatedTasks.Add(compareItem.TaskDetailsEx);
+            CompareItems.Remove(compareItem);
+         }
+      }
+
+      /// <summary>
+      /// Sends the updated tasks to the schedule's web services.
+      /// </summary>
+      internal async Task Commit()
+      {
+         IsBusy = true;
+         try
+         {
+            await ((P6WebServices)ScheduleDataSource).Commit(UpdatedTasks);
+            UpdatedTasks = new List<TaskDetailsEx>();
+         }
+         catch (Exception ex)
+         {
+            ShowError(ex);
+         }
+         finally
+         {
+            IsBusy = false;
+         }
+      }
+
+      /// <summary>
+      /// The rows of the selected elements.
+      /// </summary>
+      private IEnumerable<SchIntTreeGridRow> SelectedElements()
+      {
+         return (ViewerSelectedIds ?? new HashSet<string>()).Where(_rowsByViewerId.ContainsKey).Select(id => _rowsByViewerId[id]);
+      }
+
+      private List<string> SelectedTaskCodes()
+      {
+         return ScheduleSelectedItems.OfType<TaskDetailsEx>().Where(t => t.TaskCode != null).Select(t => t.TaskCode).ToList();
       }
 
       /// <summary>

@@ -122,6 +122,11 @@ namespace Syncfusion.Windows.Controls.Gantt
         public DateTime ActualStartTime { get; private set; }
         public DateTime ActualEndTime { get; private set; }
 
+        /// <summary>
+        /// Where the chart starts.
+        /// </summary>
+        public DateTime StartTime { get; set; }
+
         public IEnumerable ItemsSource
         {
             get => (IEnumerable)GetValue(ItemsSourceProperty);

@@ -13,7 +13,10 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
 using Assemble.Desktop.Common.Models;
+using Assemble.Desktop.ViewerControl;
 using Assemble.Desktop.WpfControl.Models;
+using Assemble.Public.Data;
+using Assemble.Public.Data.Details;
 using Assemble.Public.Data.Grid;
 using Assemble.Public.Data.Projects;
 using NLog;
@@ -53,6 +56,13 @@ namespace ScheduleIntegrator.ViewModels
       private ObservableCollection<object> _scheduleSelectedItems;
       private ObservableCollection<CompareItem> _compareItems;
       private CancellationTokenSource _publishCancellation;
+      private ObservableCollection<TaskDetailsEx> _scheduleItemsFiltered;
+      private Details _instanceProperties;
+
+      /// <summary>
+      /// The filtered Gantt chart's tasks by their codes.
+      /// </summary>
+      private Dictionary<string, TaskDetailsEx> _filteredTaskCodeToTaskDict = new Dictionary<string, TaskDetailsEx>();
 
       /// <summary>
       /// The inventory's element rows by their viewer id.
@@ -89,6 +99,21 @@ namespace ScheduleIntegrator.ViewModels
          ShowCompareCommand = new ShowCompareCommand(this);
          UpdateCommand = new UpdateCommand(this);
          CommitCommand = new CommitCommand(this);
+         ShowAllCommand = new ShowAllCommand(this);
+         ShowSelectedCommand = new ShowSelectedCommand(this);
+         ShowScheduledCommand = new ShowScheduledCommand(this);
+         HideAllCommand = new HideAllCommand(this);
+         HideSelectedCommand = new HideSelectedCommand(this);
+         HideScheduledCommand = new HideScheduledCommand(this);
+         FindInvalidTasksCommand = new FindInvalidTasksCommand(this);
+         CreateLookaheadViewCommand = new CreateLookaheadViewCommand(this);
+         FilterScheduleCommand = new FilterScheduleCommand(this);
+         ClearFilterCommand = new ClearFilterCommand(this);
+         SetStartDateCommand = new SetStartDateCommand(this);
+         PropertiesCommand = new PropertiesCommand(this);
+         SelectByPropertyCommand = new SelectByPropertyCommand(this);
+         PinPropertiesCommand = new PinPropertiesCommand(this);
+         ReviewCommand = new ReviewCommand(this);
       }
 
       #endregion
@@ -113,6 +138,21 @@ namespace ScheduleIntegrator.ViewModels
       public ICommand ShowCompareCommand { get; private set; }
       public ICommand UpdateCommand { get; private set; }
       public ICommand CommitCommand { get; private set; }
+      public ICommand ShowAllCommand { get; private set; }
+      public ICommand ShowSelectedCommand { get; private set; }
+      public ICommand ShowScheduledCommand { get; private set; }
+      public ICommand HideAllCommand { get; private set; }
+      public ICommand HideSelectedCommand { get; private set; }
+      public ICommand HideScheduledCommand { get; private set; }
+      public ICommand FindInvalidTasksCommand { get; private set; }
+      public ICommand CreateLookaheadViewCommand { get; private set; }
+      public ICommand FilterScheduleCommand { get; private set; }
+      public ICommand ClearFilterCommand { get; private set; }
+      public ICommand SetStartDateCommand { get; private set; }
+      public ICommand PropertiesCommand { get; private set; }
+      public ICommand SelectByPropertyCommand { get; private set; }
+      public ICommand PinPropertiesCommand { get; private set; }
+      public ICommand ReviewCommand { get; private set; }
 
       #endregion
 
@@ -165,6 +205,33 @@ namespace ScheduleIntegrator.ViewModels
          get => _scheduleItems;
          private set { _scheduleItems = value; OnPropertyChanged(); }
       }
+
+      /// <summary>
+      /// The tasks of the filtered Gantt chart: copies of the tasks the filter keeps, under copies
+      /// of their WBS nodes.
+      /// </summary>
+      public ObservableCollection<TaskDetailsEx> ScheduleItemsFiltered
+      {
+         get => _scheduleItemsFiltered;
+         private set { _scheduleItemsFiltered = value; OnPropertyChanged(); }
+      }
+
+      public string GanttTaskNameFilter { get; set; }
+      public bool GanttTaskStartDateFilterIsChecked { get; set; }
+      public DateTime GanttTaskStartDateFilter { get; set; }
+      public bool GanttTaskEndDateFilterIsChecked { get; set; }
+      public DateTime GanttTaskEndDateFilter { get; set; }
+
+      /// <summary>
+      /// The details of the element whose properties are shown.
+      /// </summary>
+      public Details InstanceProperties
+      {
+         get => _instanceProperties;
+         private set { _instanceProperties = value; OnPropertyChanged(); }
+      }
+
+      public List<WpfControlLibrary.PropertyRow> InstancePropertiesSelectedItems { get; set; } = new List<WpfControlLibrary.PropertyRow>();
 
       /// <summary>
       /// The inventory tree: group rows with the element rows under them.
@@ -301,6 +368,7 @@ namespace ScheduleIntegrator.ViewModels
             ScheduleDataSource = scheduleDataSource;
             UpdatedTasks = new List<TaskDetailsEx>();
             ScheduleItems = new ObservableCollection<TaskDetailsEx>(tasks);
+            InFilterScheduleMode = false;
             await Task.Run(() => scheduleDataSource.LoadTaskRelationships(projId));
          }
          catch (Exception ex)
@@ -668,6 +736,145 @@ namespace ScheduleIntegrator.ViewModels
          }
       }
 
+      internal void ShowAll(ViewerWindowsFormHost viewer) => ProcessTreeGridRows(new ShowTreeGridRow(), _rowsByViewerId.Values, viewer);
+
+      internal void ShowSelected(ViewerWindowsFormHost viewer) => ProcessTreeGridRows(new ShowTreeGridRow(), SelectedElements(), viewer);
+
+      internal void ShowScheduled(ViewerWindowsFormHost viewer) => ProcessTreeGridRows(new ShowScheduleTreeGridRow(), _rowsByViewerId.Values, viewer);
+
+      internal void HideAll(ViewerWindowsFormHost viewer) => ProcessTreeGridRows(new HideTreeGridRow(), _rowsByViewerId.Values, viewer);
+
+      internal void HideSelected(ViewerWindowsFormHost viewer) => ProcessTreeGridRows(new HideTreeGridRow(), SelectedElements(), viewer);
+
+      internal void HideScheduled(ViewerWindowsFormHost viewer) => ProcessTreeGridRows(new HideScheduledTreeGridRow(), _rowsByViewerId.Values, viewer);
+
+      /// <summary>
+      /// Among the selected elements, shows those with a code that no schedule task has and hides
+      /// the others.
+      /// </summary>
+      internal void FindInvalidTasks(ViewerWindowsFormHost viewer)
+      {
+         var findInvalid = new FindTreeGridRowsWithInvalidTasks(new HashSet<string>(ScheduleDataSource.GetTaskCodeToTaskDict().Keys));
+         List<SchIntTreeGridRow> selected = SelectedElements().ToList();
+         ProcessTreeGridRows(new HideTreeGridRow(), selected.Where(r => !findInvalid.IncludeTreeGridRowForProcessing(r)), viewer);
+         ProcessTreeGridRows(findInvalid, selected, viewer);
+      }
+
+      /// <summary>
+      /// Shows the elements linked to tasks active in the weeks ahead of the start-date filter's
+      /// date and hides the others.
+      /// </summary>
+      internal void CreateLookaheadView(ViewerWindowsFormHost viewer)
+      {
+         DateTime start = GanttTaskStartDateFilter;
+         DateTime end = start.AddDays(7 * WeeksLookAhead);
+         Dictionary<string, TaskDetailsEx> taskCodeToTaskDict = ScheduleDataSource.GetTaskCodeToTaskDict();
+         bool IsActive(SchIntTreeGridRow row) => new ActivityCodes(row.ActivityID).Codes.Where(taskCodeToTaskDict.ContainsKey)
+                                                                                      .Any(c => taskCodeToTaskDict[c].StartDate <= end && taskCodeToTaskDict[c].FinishDate >= start);
+         ProcessTreeGridRows(new HideTreeGridRow(), _rowsByViewerId.Values.Where(r => !IsActive(r)), viewer);
+         ProcessTreeGridRows(new ShowTreeGridRow(), _rowsByViewerId.Values.Where(IsActive), viewer);
+      }
+
+      /// <summary>
+      /// Runs the processor over the rows it takes, then shows or hides their elements in the
+      /// viewer, and shows the inventory's rows anew with their styles.
+      /// </summary>
+      private void ProcessTreeGridRows(ITreeGridRowProcessor processor, IEnumerable<TreeGridRow> rows, ViewerWindowsFormHost viewer)
+      {
+         var processedItems = new HashSet<AssembleId>();
+         foreach (TreeGridRow row in rows.Where(processor.IncludeTreeGridRowForProcessing).ToList())
+            processor.ProcessTreeGridRow(row, processedItems);
+         processor.SetVisibility(viewer?.Child as HoopsViewControl, new HashSet<string>(processedItems.Select(id => id.ViewerId)));
+         Grid = new ObservableCollection<TreeGridRow>(Grid);
+      }
+
+      /// <summary>
+      /// Shows in the filtered Gantt chart the tasks whose name holds the filter text and, where
+      /// checked, that start on or after the start date and finish on or before the end date,
+      /// with their WBS nodes.
+      /// </summary>
+      internal void FilterSchedule()
+      {
+         _filteredTaskCodeToTaskDict = new Dictionary<string, TaskDetailsEx>();
+         bool Matches(TaskDetailsEx task) =>
+            (string.IsNullOrWhiteSpace(GanttTaskNameFilter) || task.TaskName.Contains(GanttTaskNameFilter.Trim(), StringComparison.CurrentCultureIgnoreCase))
+            && (!GanttTaskStartDateFilterIsChecked || task.StartDate >= GanttTaskStartDateFilter)
+            && (!GanttTaskEndDateFilterIsChecked || task.FinishDate <= GanttTaskEndDateFilter);
+         TaskDetailsEx Filter(TaskDetailsEx node)
+         {
+            if (node.TaskCode != null)
+            {
+               if (!Matches(node))
+                  return null;
+               return _filteredTaskCodeToTaskDict[node.TaskCode] = Copy(node);
+            }
+            List<TaskDetailsEx> children = node.Child.Cast<TaskDetailsEx>().Select(Filter).Where(c => c != null).ToList();
+            if (children.Count == 0)
+               return null;
+            TaskDetailsEx wbs = Copy(node);
+            children.ForEach(wbs.Child.Add);
+            return wbs;
+         }
+         ScheduleItemsFiltered = new ObservableCollection<TaskDetailsEx>(ScheduleItems.Select(Filter).Where(t => t != null));
+         InFilterScheduleMode = true;
+      }
+
+      /// <summary>
+      /// A task with the same values, outside the schedule's tree.
+      /// </summary>
+      private static TaskDetailsEx Copy(TaskDetailsEx task)
+      {
+         var copy = new TaskDetailsEx();
+         foreach (var property in typeof(TaskDetailsEx).GetProperties().Where(p => p.SetMethod?.IsPublic == true))
+            property.SetValue(copy, property.GetValue(task));
+         return copy;
+      }
+
+      internal void ClearFilter()
+      {
+         InFilterScheduleMode = false;
+      }
+
+      /// <summary>
+      /// Starts the chart at the start-date filter's date.
+      /// </summary>
+      internal void SetStartDate(GanttControlEx ganttControl)
+      {
+         ganttControl.StartTime = GanttTaskStartDateFilter;
+      }
+
+      /// <summary>
+      /// Shows the details of the one selected element.
+      /// </summary>
+      internal void ShowProperties()
+      {
+         try
+         {
+            InstanceProperties = AssembleM.GetDetails(SelectedElements().Single().AssembleId);
+         }
+         catch (Exception ex)
+         {
+            ShowError(ex);
+         }
+      }
+
+      /// <summary>
+      /// Selects the elements of the view that have the chosen property values.
+      /// </summary>
+      internal void SelectByProperties()
+      {
+         try
+         {
+            Rule rule = WpfControlLibrary.PropertyRow.GetRule(InstancePropertiesSelectedItems.Where(p => p.GetType() == typeof(WpfControlLibrary.PropertyRow)));
+            var instanceIds = new HashSet<int>(AssembleM.FindInstances(AssembleView, rule));
+            SelectElements(_rowsByViewerId.Values.Where(r => instanceIds.Contains(r.AssembleId.InstanceId)), FocusControl.None);
+         }
+         catch (Exception ex)
+         {
+            ShowError(ex);
+         }
+      }
+
       /// <summary>
       /// The rows of the selected elements.
       /// </summary>
@@ -713,7 +920,8 @@ namespace ScheduleIntegrator.ViewModels
             _treeGridSelectedItems = new ObservableCollection<object>(elements);
             OnPropertyChanged(nameof(TreeGridSelectedItems));
          }
-         Dictionary<string, TaskDetailsEx> tasks = ScheduleDataSource?.GetTaskCodeToTaskDict() ?? new Dictionary<string, TaskDetailsEx>();
+         Dictionary<string, TaskDetailsEx> tasks = InFilterScheduleMode ? _filteredTaskCodeToTaskDict
+                                                   : ScheduleDataSource?.GetTaskCodeToTaskDict() ?? new Dictionary<string, TaskDetailsEx>();
          _scheduleSelectedItems = new ObservableCollection<object>(elements.SelectMany(r => new ActivityCodes(r.ActivityID).Codes)
                                                                            .Distinct().Where(tasks.ContainsKey).Select(code => tasks[code]));
          OnPropertyChanged(nameof(ScheduleSelectedItems));

@@ -55,8 +55,7 @@ namespace Assemble.Public
         {
             FileProject project = Project(Load(), view.ProjectId);
             FileView fileView = project.Views.Single(v => v.Id == view.Id);
-            var columns = columnIds.Concat(fileView.Columns).Distinct()
-                .Select(id => new FederatedColumn { Id = id, Name = project.Properties.SingleOrDefault(p => p.Id == id)?.Name ?? id }).ToList();
+            var columns = columnIds.Concat(fileView.Columns).Distinct().Select(id => new FederatedColumn { Id = id }).ToList();
             var rows = new List<Dictionary<string, string>>();
             string[] previous = null;
             foreach (FileElement element in Elements(project, view.ModelIds)

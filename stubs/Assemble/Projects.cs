@@ -36,7 +36,6 @@ namespace Assemble.Public.Data.Grid
     public class FederatedColumn
     {
         public string Id { get; set; }
-        public string Name { get; set; }
     }
 
     /// <summary>
@@ -94,13 +93,12 @@ namespace Assemble.Public.Data
 
     public class Condition
     {
+        /// <remarks>Both operators compare for equality.</remarks>
         public Condition(Operator op, string value)
         {
-            Operator = op;
             Value = value;
         }
 
-        public Operator Operator { get; }
         public string Value { get; }
     }
 

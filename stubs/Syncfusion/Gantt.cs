@@ -17,11 +17,9 @@ namespace Syncfusion.Windows.Controls.Cells
         public RowColumnIndex(int rowIndex, int columnIndex)
         {
             RowIndex = rowIndex;
-            ColumnIndex = columnIndex;
         }
 
         public int RowIndex { get; }
-        public int ColumnIndex { get; }
     }
 }
 
@@ -71,7 +69,8 @@ namespace Syncfusion.Windows.Controls.Gantt.Chart
 namespace Syncfusion.Windows.Controls.Gantt
 {
     /// <summary>
-    /// The task grid of a Gantt control: the tasks and their children, five columns to start with.
+    /// The task grid of a Gantt control: the tasks and their children, five columns to start with
+    /// for each set of tasks.
     /// </summary>
     public class GanttGrid : SfTreeGrid
     {
@@ -79,6 +78,12 @@ namespace Syncfusion.Windows.Controls.Gantt
         {
             AutoGenerateColumns = false;
             ChildPropertyName = nameof(TaskDetails.Child);
+            ResetColumns();
+        }
+
+        internal void ResetColumns()
+        {
+            Columns.Clear();
             foreach (var (header, mapping) in new[] { ("Task Id", "TaskId"), ("Task Name", "TaskName"), ("Start Date", "StartDate"),
                                                      ("Finish Date", "FinishDate"), ("Progress", "Progress") })
                 Columns.Add(new GridTreeColumn { HeaderText = header, MappingName = mapping });
@@ -100,7 +105,7 @@ namespace Syncfusion.Windows.Controls.Gantt
         public void ExpandNode(int rowIndex) => ExpandNode(NodeAt(rowIndex));
 
         public void ScrollInView(Syncfusion.Windows.Controls.Cells.RowColumnIndex rowColumnIndex) =>
-            ScrollInView(new Syncfusion.UI.Xaml.ScrollAxis.RowColumnIndex(rowColumnIndex.RowIndex, rowColumnIndex.ColumnIndex));
+            ScrollInView(new Syncfusion.UI.Xaml.ScrollAxis.RowColumnIndex(rowColumnIndex.RowIndex, 0));
     }
 
     /// <summary>
@@ -138,6 +143,7 @@ namespace Syncfusion.Windows.Controls.Gantt
             var all = (tasks ?? Array.Empty<object>()).OfType<TaskDetails>().SelectMany(All).Where(t => t.Child.Count == 0).ToList();
             ActualStartTime = all.Count > 0 ? all.Min(t => t.StartDate) : default;
             ActualEndTime = all.Count > 0 ? all.Max(t => t.FinishDate) : default;
+            GanttGrid.ResetColumns();
             GanttGrid.ItemsSource = tasks;
         }
 

@@ -28,11 +28,9 @@ namespace Syncfusion.UI.Xaml.ScrollAxis
         public RowColumnIndex(int rowIndex, int columnIndex)
         {
             RowIndex = rowIndex;
-            ColumnIndex = columnIndex;
         }
 
         public int RowIndex { get; }
-        public int ColumnIndex { get; }
     }
 }
 
@@ -70,12 +68,10 @@ namespace Syncfusion.UI.Xaml.TreeGrid
 
     public class NodeExpandedEventArgs : EventArgs
     {
-        public TreeNode Node { get; internal set; }
     }
 
     public class NodeCollapsedEventArgs : EventArgs
     {
-        public TreeNode Node { get; internal set; }
     }
 
     public static class TreeGridIndexResolver
@@ -155,7 +151,7 @@ namespace Syncfusion.UI.Xaml.TreeGrid
             node.IsExpanded = true;
             _expanded.Add(node.Item);
             ShowRows();
-            NodeExpanded?.Invoke(this, new NodeExpandedEventArgs { Node = node });
+            NodeExpanded?.Invoke(this, new NodeExpandedEventArgs());
         }
 
         public void ExpandAllNodes() => SetExpanded(true);

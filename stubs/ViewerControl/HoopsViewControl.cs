@@ -28,22 +28,22 @@ namespace Assemble.Desktop.ViewerControl
 
         public event EventHandler ViewerSelectionChanged;
 
-        public HashSet<string> LoadedIds { get; } = new HashSet<string>();
-        public HashSet<string> VisibleIds { get; } = new HashSet<string>();
+        readonly HashSet<string> _loadedIds = new HashSet<string>();
+        readonly HashSet<string> _visibleIds = new HashSet<string>();
         public IEnumerable<string> PickSet => _list.SelectedItems.Cast<string>().ToList();
 
         public Task LoadView(AssembleClient client, FederatedView view, List<int> modelIds)
         {
             Clear();
-            LoadedIds.UnionWith(client.GetViewerIds(view, modelIds));
-            SetVisibility(LoadedIds, true);
+            _loadedIds.UnionWith(client.GetViewerIds(view, modelIds));
+            SetVisibility(_loadedIds, true);
             return Task.CompletedTask;
         }
 
         public void Clear()
         {
-            LoadedIds.Clear();
-            VisibleIds.Clear();
+            _loadedIds.Clear();
+            _visibleIds.Clear();
             _selecting = true;
             _list.Items.Clear();
             _selecting = false;
@@ -60,13 +60,13 @@ namespace Assemble.Desktop.ViewerControl
         public void SetVisibility(HashSet<string> viewerIds, bool visible)
         {
             if (visible)
-                VisibleIds.UnionWith(viewerIds.Where(LoadedIds.Contains));
+                _visibleIds.UnionWith(viewerIds.Where(_loadedIds.Contains));
             else
-                VisibleIds.ExceptWith(viewerIds);
+                _visibleIds.ExceptWith(viewerIds);
             HashSet<string> picked = PickSet.ToHashSet();
             _selecting = true;
             _list.Items.Clear();
-            _list.Items.AddRange(VisibleIds.OrderBy(id => id).ToArray<object>());
+            _list.Items.AddRange(_visibleIds.OrderBy(id => id).ToArray<object>());
             SelectIDs(picked);
         }
     }

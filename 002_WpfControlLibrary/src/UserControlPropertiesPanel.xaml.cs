@@ -38,6 +38,7 @@ namespace WpfControlLibrary
         {
             InitializeComponent();
             sfTreeGrid.ItemsSource = _props;
+            SelectedProperties = new List<PropertyRow>();
         }
 
         private static void DetailsProperty_PropertyChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e)

@@ -89,6 +89,7 @@ namespace Syncfusion.UI.Xaml.TreeGrid
             new PropertyMetadata(null, (d, e) => ((SfTreeGrid)d).ItemsSourceChanged(e)));
         public static readonly DependencyProperty SelectedItemsProperty = DependencyProperty.Register("SelectedItems", typeof(ObservableCollection<object>), typeof(SfTreeGrid),
             new PropertyMetadata(null, (d, e) => ((SfTreeGrid)d).SelectedItemsChanged(e)));
+        public static readonly new DependencyProperty RowStyleSelectorProperty = DependencyProperty.Register("RowStyleSelector", typeof(StyleSelector), typeof(SfTreeGrid));
 
         readonly ObservableCollection<object> _rows = new ObservableCollection<object>();
         readonly HashSet<object> _expanded = new HashSet<object>();
@@ -120,7 +121,12 @@ namespace Syncfusion.UI.Xaml.TreeGrid
         public event EventHandler<NodeCollapsedEventArgs> NodeCollapsed;
 
         public string ChildPropertyName { get; set; }
-        public new StyleSelector RowStyleSelector { get; set; }
+        public new StyleSelector RowStyleSelector
+        {
+            get => (StyleSelector)GetValue(RowStyleSelectorProperty);
+            set => SetValue(RowStyleSelectorProperty, value);
+        }
+
         public TreeGridView View { get; } = new TreeGridView();
 
         public new IEnumerable ItemsSource
@@ -197,7 +203,8 @@ namespace Syncfusion.UI.Xaml.TreeGrid
         void Items_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e) => BuildNodes();
 
         /// <summary>
-        /// Makes the nodes of the items anew; items expanded before stay expanded.
+        /// Makes the nodes of the items anew; items expanded before stay expanded, and items no
+        /// longer in the tree leave the selection.
         /// </summary>
         void BuildNodes()
         {
@@ -212,6 +219,8 @@ namespace Syncfusion.UI.Xaml.TreeGrid
             }
             nodes.RootNodes.AddRange((ItemsSource ?? Array.Empty<object>()).Cast<object>().Select(item => Node(item, null)));
             View.Nodes = nodes;
+            foreach (object item in SelectedItems?.Where(i => !nodes.ByItem.ContainsKey(i)).ToList() ?? new List<object>())
+                SelectedItems.Remove(item);
             ShowRows();
         }
 

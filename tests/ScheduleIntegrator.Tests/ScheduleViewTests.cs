@@ -43,7 +43,7 @@ namespace ScheduleIntegrator.Tests
             vm.GanttTaskNameFilter = "";
             vm.GanttTaskStartDateFilterIsChecked = vm.GanttTaskEndDateFilterIsChecked = true;
             vm.GanttTaskStartDateFilter = new DateTime(2026, 1, 15);
-            vm.GanttTaskEndDateFilter = new DateTime(2026, 1, 20);
+            vm.GanttTaskEndDateFilter = new DateTime(2026, 1, 19);
             vm.FilterSchedule();
             Assert.Equal(new[] { "Project Root", "Area B", "B050 - Prepare" }, Names(vm.ScheduleItemsFiltered));
 

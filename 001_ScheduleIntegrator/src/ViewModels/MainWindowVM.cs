@@ -53,7 +53,7 @@ namespace ScheduleIntegrator.ViewModels
       private LoadHoopsViewControlParams _loadViewParams;
       private HashSet<string> _viewerSelectedIds;
       private ObservableCollection<object> _treeGridSelectedItems;
-      private ObservableCollection<object> _scheduleSelectedItems;
+      private ObservableCollection<object> _scheduleSelectedItems = new ObservableCollection<object>();
       private ObservableCollection<CompareItem> _compareItems;
       private CancellationTokenSource _publishCancellation;
       private ObservableCollection<TaskDetailsEx> _scheduleItemsFiltered;
@@ -798,8 +798,8 @@ namespace ScheduleIntegrator.ViewModels
          _filteredTaskCodeToTaskDict = new Dictionary<string, TaskDetailsEx>();
          bool Matches(TaskDetailsEx task) =>
             (string.IsNullOrWhiteSpace(GanttTaskNameFilter) || task.TaskName.Contains(GanttTaskNameFilter.Trim(), StringComparison.CurrentCultureIgnoreCase))
-            && (!GanttTaskStartDateFilterIsChecked || task.StartDate >= GanttTaskStartDateFilter)
-            && (!GanttTaskEndDateFilterIsChecked || task.FinishDate <= GanttTaskEndDateFilter);
+            && (!GanttTaskStartDateFilterIsChecked || task.StartDate.Date >= GanttTaskStartDateFilter.Date)
+            && (!GanttTaskEndDateFilterIsChecked || task.FinishDate.Date <= GanttTaskEndDateFilter.Date);
          TaskDetailsEx Filter(TaskDetailsEx node)
          {
             if (node.TaskCode != null)

@@ -175,7 +175,6 @@ namespace Assemble.Public
         class FileModel
         {
             public int Id { get; set; }
-            public string Name { get; set; }
             public int VersionId { get; set; }
         }
 

@@ -1,6 +1,6 @@
 // Stand-in for the schedule server's web services: the filter expressions of the Read operations,
-// comparisons of a field with a value (=, !=, <, <=, >, >=) or with a list (in), joined by and
-// and or, where and binds first.
+// comparisons of a field with a value (=, !=) or with a list (in), joined by and and or, where and
+// binds first.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,7 +11,7 @@ namespace P6WebServicesStub
 {
     sealed class Filter
     {
-        static readonly Regex _token = new Regex(@"\s*('(?:[^']|'')*'|!=|<=|>=|[=<>(),]|[^\s=!<>(),']+)");
+        static readonly Regex _token = new Regex(@"\s*('(?:[^']|'')*'|!=|[=(),]|[^\s=!(),']+)");
         readonly List<string> _tokens;
         int _next;
         readonly Func<JsonObject, bool> _predicate;
@@ -56,13 +56,6 @@ namespace P6WebServicesStub
 
         Func<JsonObject, bool> Comparison()
         {
-            if (NextIs("("))
-            {
-                Take();
-                var inner = Or();
-                Take();
-                return inner;
-            }
             string field = Take();
             string op = Take().ToLowerInvariant();
             string Field(JsonObject r) => r.ContainsKey(field) ? SoapServer.Text(r[field]) : null;
@@ -79,10 +72,6 @@ namespace P6WebServicesStub
             {
                 "=" => c => c == 0,
                 "!=" => c => c != 0,
-                "<" => c => c < 0,
-                "<=" => c => c <= 0,
-                ">" => c => c > 0,
-                ">=" => c => c >= 0,
                 _ => throw new FormatException($"Unknown operator {op}."),
             };
             return r => test(SoapServer.ValueComparer.Instance.Compare(Field(r), value));

@@ -85,8 +85,6 @@ namespace Syncfusion.Windows.Tools.Controls
     public enum SizeMode
     {
         Normal,
-        Small,
-        Large,
     }
 
     /// <summary>

@@ -79,11 +79,22 @@ namespace ScheduleIntegrator.Tests
             Assert.Equal("Phase", vm.SchIntSettings.SchToAssblMappings[1].RennotorProperty.Name);
             Assert.Equal("First:Phase (Global)", vm.SchIntSettings.SchToAssblMappings[1].ScheduleProp.Name);
 
-            // The grid of the reopened view and the reopened schedule.
+            // The grid of the reopened view, its viewer parameters, the reopened schedule and the
+            // mapping choices.
             Assert.Equal(new[] { "g:L1", "g:L2" }, vm.Grid.Select(r => r.RowId));
+            var level1 = (SchIntTreeGridNode)vm.Grid[0];
+            Assert.Equal(new[] { "g:L1/Columns", "g:L1/Floors", "g:L1/Walls" }, level1.Children.Select(r => r.RowId));
+            Assert.Equal(new[] { "1001" }, ((SchIntTreeGridNode)level1.Children[1]).Children.Select(r => r.RowId));
             Assert.Equal("A100,A200", Element(vm, "1002").ActivityID);
+            Assert.Equal(1, vm.LoadViewParams.FederatedView.Id);
+            Assert.Equal(new[] { 10, 11 }, vm.LoadViewParams.ModelIds);
             Assert.Equal("Project Root", vm.ScheduleItems.Single().TaskName);
+            Assert.Equal(new[] { "Area B", "Area A" }, vm.ScheduleItems[0].Child.Select(c => c.TaskName));
             Assert.IsType<P6XERFile>(vm.ScheduleDataSource);
+            Assert.False(vm.IsBusy);
+            Assert.Contains("WbsArea", SchToRennotorMapping.RennotorPropIdToInstDict.Keys);
+            Assert.Equal(ScheduleActivityProps.ScheduleProperties.Count, SchToRennotorMapping.ScheduleActivityPropIdToInstDict.Count);
+            Assert.Contains("N:11", SchToRennotorMapping.ScheduleActivityCodeTypeIdToInstDict.Keys);
 
             string saved = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json");
             vm.SaveRennotorSchIntFile(saved);
@@ -105,22 +116,6 @@ namespace ScheduleIntegrator.Tests
             };
             foreach (P6DBType type in Enum.GetValues<P6DBType>())
                 Assert.IsType(types[type], MainWindowVM.GetScheduleDataSource(new DBLoginParams { DBType = type }));
-        }
-
-        [Fact]
-        public async Task OpeningFillsInventoryScheduleAndMappingChoices()
-        {
-            var vm = await Opened(ModelSideTests.CopyOfSample());
-            var level1 = (SchIntTreeGridNode)vm.Grid[0];
-            Assert.Equal(new[] { "g:L1/Columns", "g:L1/Floors", "g:L1/Walls" }, level1.Children.Select(r => r.RowId));
-            Assert.Equal(new[] { "1001" }, ((SchIntTreeGridNode)level1.Children[1]).Children.Select(r => r.RowId));
-            Assert.Equal(1, vm.LoadViewParams.FederatedView.Id);
-            Assert.Equal(new[] { 10, 11 }, vm.LoadViewParams.ModelIds);
-            Assert.Contains("WbsArea", SchToRennotorMapping.RennotorPropIdToInstDict.Keys);
-            Assert.Equal(ScheduleActivityProps.ScheduleProperties.Count, SchToRennotorMapping.ScheduleActivityPropIdToInstDict.Count);
-            Assert.Contains("N:11", SchToRennotorMapping.ScheduleActivityCodeTypeIdToInstDict.Keys);
-            Assert.Equal(new[] { "Area B", "Area A" }, vm.ScheduleItems[0].Child.Select(c => c.TaskName));
-            Assert.False(vm.IsBusy);
         }
 
         [Fact]

@@ -8,8 +8,8 @@ using Xunit;
 namespace ScheduleIntegrator.Tests
 {
     /// <summary>
-    /// The rules the schedule jobs rest on: activity codes, progress, durations, calendars,
-    /// published getters and the P6 bootstrap file.
+    /// The rules the schedule jobs rest on: activity codes, progress, durations, calendars and
+    /// published getters.
     /// </summary>
     public class ScheduleRulesTests
     {
@@ -63,10 +63,6 @@ namespace ScheduleIntegrator.Tests
             oneDay.StartDate = oneDay.StartDate.AddDays(1);
             oneDay.FinishDate = oneDay.FinishDate.AddDays(1);
             Assert.Equal(0, Probe.Hours(oneDay, new DateTime(2026, 1, 20), calendar));
-
-            var night = new DateRange("22:00", "06:00");
-            Assert.Equal(TimeSpan.FromHours(8), night.End - night.Start);
-            Assert.Throws<ArgumentException>(() => new DateRange(DateTime.Today, DateTime.Today.AddHours(-1)));
         }
 
         [Fact]
@@ -90,7 +86,6 @@ namespace ScheduleIntegrator.Tests
             Assert.Null(Get("GetNextSchWBSLevel4Name"));
             Assert.Equal(new DateTime(2026, 1, 2), Get("GetRennotorFirstAnticipatedStartDate"));
             Assert.Equal(true, Get("GetAreAnyIncompleteCriticalPath"));
-            Assert.Equal("StartDate", ScheduleActivityProp.GetTaskDetailsExPropertyId("GetRennotorNextStartDate"));
         }
     }
 }

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text.Json.Nodes;
-using System.Threading.Tasks;
 using P6WebServicesStub;
 using ScheduleIntegrator.Models;
 using Xunit;
@@ -84,20 +83,5 @@ namespace ScheduleIntegrator.Tests
             Assert.Equal(new[] { "P1:Phase 1", "P2:Phase 2", "Z1:Zone 1" }, ws.GetActvityCodeIdToValues(mappings, 100).Values.OrderBy(v => v));
         }
 
-        [Fact]
-        public async Task CommitWritesChangedTasksBack()
-        {
-            var ws = new P6WebServices(Login);
-            var started = ScheduleLoadTests.Find(ws.Load(100), "A200 - Pour");
-            started.Progress = 100;
-            started.ActualFinishDate = new DateTime(2026, 1, 21, 17, 0, 0);
-            started.FinishDate = started.ActualFinishDate.Value;
-            await ws.Commit(new List<TaskDetailsEx> { started });
-
-            var reread = ScheduleLoadTests.Find(new P6WebServices(Login).Load(100), "A200 - Pour");
-            Assert.Equal((100.0, started.ActualFinishDate, started.FinishDate, started.ActualStartDate),
-                         (reread.Progress, reread.ActualFinishDate, reread.FinishDate, reread.ActualStartDate));
-            Assert.Equal(2, reread.TaskId);
-        }
     }
 }

@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Threading;
@@ -77,47 +76,6 @@ namespace ScheduleIntegrator.ViewModels
 
       #endregion
 
-      #region Constructor
-
-      public MainWindowVM()
-      {
-         OpenRennotorSchIntFileCommand = new OpenRennotorSchIntFileCommand(this);
-         SaveRennotorSchIntFileCommand = new SaveRennotorSchIntFileCommand(this);
-         OpenScheduleDialogCommand = new OpenScheduleDialogCommand(this);
-         OpenAssembleDialogCommand = new OpenAssembleDialogCommand(this);
-         OpenSchToRennotorMappingDialogCommand = new OpenSchToRennotorMappingDialogCommand(this);
-         GanttExpandAllCommand = new GanttExpandAllCommand(this);
-         GanttCollapseAllCommand = new GanttCollapseAllCommand(this);
-         TreeGridExpandAllCommand = new TreeGridExpandAllCommand(this);
-         TreeGridCollapseAllCommand = new TreeGridCollapseAllCommand(this);
-         CreateLinkCommand = new CreateLinkCommand(this);
-         DeleteSelectedLinksCommand = new DeleteSelectedLinksCommand(this);
-         DeleteAllLinksCommand = new DeleteAllLinksCommand(this);
-         PublishCommand = new PublishCommand(this);
-         CancelCommand = new CancelCommand(this);
-         CompareCommand = new CompareCommand(this);
-         ShowCompareCommand = new ShowCompareCommand(this);
-         UpdateCommand = new UpdateCommand(this);
-         CommitCommand = new CommitCommand(this);
-         ShowAllCommand = new ShowAllCommand(this);
-         ShowSelectedCommand = new ShowSelectedCommand(this);
-         ShowScheduledCommand = new ShowScheduledCommand(this);
-         HideAllCommand = new HideAllCommand(this);
-         HideSelectedCommand = new HideSelectedCommand(this);
-         HideScheduledCommand = new HideScheduledCommand(this);
-         FindInvalidTasksCommand = new FindInvalidTasksCommand(this);
-         CreateLookaheadViewCommand = new CreateLookaheadViewCommand(this);
-         FilterScheduleCommand = new FilterScheduleCommand(this);
-         ClearFilterCommand = new ClearFilterCommand(this);
-         SetStartDateCommand = new SetStartDateCommand(this);
-         PropertiesCommand = new PropertiesCommand(this);
-         SelectByPropertyCommand = new SelectByPropertyCommand(this);
-         PinPropertiesCommand = new PinPropertiesCommand(this);
-         ReviewCommand = new ReviewCommand(this);
-      }
-
-      #endregion
-
       #region Commands
 
       public ICommand OpenRennotorSchIntFileCommand { get; private set; }
@@ -156,160 +114,44 @@ namespace ScheduleIntegrator.ViewModels
 
       #endregion
 
-      #region Public properties
+      #region Constructors
 
-      public AssembleModel AssembleM { get; } = new AssembleModel();
-
-      public SchIntSettings SchIntSettings { get; internal set; } = new SchIntSettings();
-
-      /// <summary>
-      /// The model view that is open.
-      /// </summary>
-      public FederatedView AssembleView { get; private set; }
-
-      public ScheduleDataSource ScheduleDataSource { get; internal set; }
-
-      public string Title
+      public MainWindowVM()
       {
-         get => _title;
-         private set { _title = value; OnPropertyChanged(); }
+         OpenRennotorSchIntFileCommand = new OpenRennotorSchIntFileCommand(this);
+         SaveRennotorSchIntFileCommand = new SaveRennotorSchIntFileCommand(this);
+         OpenScheduleDialogCommand = new OpenScheduleDialogCommand(this);
+         OpenAssembleDialogCommand = new OpenAssembleDialogCommand(this);
+         OpenSchToRennotorMappingDialogCommand = new OpenSchToRennotorMappingDialogCommand(this);
+         GanttExpandAllCommand = new GanttExpandAllCommand(this);
+         GanttCollapseAllCommand = new GanttCollapseAllCommand(this);
+         TreeGridExpandAllCommand = new TreeGridExpandAllCommand(this);
+         TreeGridCollapseAllCommand = new TreeGridCollapseAllCommand(this);
+         CreateLinkCommand = new CreateLinkCommand(this);
+         DeleteSelectedLinksCommand = new DeleteSelectedLinksCommand(this);
+         DeleteAllLinksCommand = new DeleteAllLinksCommand(this);
+         PublishCommand = new PublishCommand(this);
+         CancelCommand = new CancelCommand(this);
+         CompareCommand = new CompareCommand(this);
+         ShowCompareCommand = new ShowCompareCommand(this);
+         UpdateCommand = new UpdateCommand(this);
+         CommitCommand = new CommitCommand(this);
+         ShowAllCommand = new ShowAllCommand(this);
+         ShowSelectedCommand = new ShowSelectedCommand(this);
+         ShowScheduledCommand = new ShowScheduledCommand(this);
+         HideAllCommand = new HideAllCommand(this);
+         HideSelectedCommand = new HideSelectedCommand(this);
+         HideScheduledCommand = new HideScheduledCommand(this);
+         FindInvalidTasksCommand = new FindInvalidTasksCommand(this);
+         CreateLookaheadViewCommand = new CreateLookaheadViewCommand(this);
+         FilterScheduleCommand = new FilterScheduleCommand(this);
+         ClearFilterCommand = new ClearFilterCommand(this);
+         SetStartDateCommand = new SetStartDateCommand(this);
+         PropertiesCommand = new PropertiesCommand(this);
+         SelectByPropertyCommand = new SelectByPropertyCommand(this);
+         PinPropertiesCommand = new PinPropertiesCommand(this);
+         ReviewCommand = new ReviewCommand(this);
       }
-
-      public bool IsBusy
-      {
-         get => _isBusy;
-         private set { _isBusy = value; OnPropertyChanged(); }
-      }
-
-      public bool IsPublishing
-      {
-         get => _isPublishing;
-         private set { _isPublishing = value; OnPropertyChanged(); }
-      }
-
-      /// <summary>
-      /// True while the filtered Gantt chart is shown in place of the full one.
-      /// </summary>
-      public bool InFilterScheduleMode
-      {
-         get => _inFilterScheduleMode;
-         private set { _inFilterScheduleMode = value; OnPropertyChanged(); }
-      }
-
-      /// <summary>
-      /// The schedule tasks shown in the Gantt chart: the project node with the WBS and tasks
-      /// under it.
-      /// </summary>
-      public ObservableCollection<TaskDetailsEx> ScheduleItems
-      {
-         get => _scheduleItems;
-         private set { _scheduleItems = value; OnPropertyChanged(); }
-      }
-
-      /// <summary>
-      /// The tasks of the filtered Gantt chart: copies of the tasks the filter keeps, under copies
-      /// of their WBS nodes.
-      /// </summary>
-      public ObservableCollection<TaskDetailsEx> ScheduleItemsFiltered
-      {
-         get => _scheduleItemsFiltered;
-         private set { _scheduleItemsFiltered = value; OnPropertyChanged(); }
-      }
-
-      public string GanttTaskNameFilter { get; set; }
-      public bool GanttTaskStartDateFilterIsChecked { get; set; }
-      public DateTime GanttTaskStartDateFilter { get; set; }
-      public bool GanttTaskEndDateFilterIsChecked { get; set; }
-      public DateTime GanttTaskEndDateFilter { get; set; }
-
-      /// <summary>
-      /// The details of the element whose properties are shown.
-      /// </summary>
-      public Details InstanceProperties
-      {
-         get => _instanceProperties;
-         private set { _instanceProperties = value; OnPropertyChanged(); }
-      }
-
-      public List<WpfControlLibrary.PropertyRow> InstancePropertiesSelectedItems { get; set; } = new List<WpfControlLibrary.PropertyRow>();
-
-      /// <summary>
-      /// The inventory tree: group rows with the element rows under them.
-      /// </summary>
-      public ObservableCollection<TreeGridRow> Grid
-      {
-         get => _grid;
-         private set { _grid = value; OnPropertyChanged(); }
-      }
-
-      public LoadHoopsViewControlParams LoadViewParams
-      {
-         get => _loadViewParams;
-         private set { _loadViewParams = value; OnPropertyChanged(); }
-      }
-
-      public FocusControl FocusControl { get; set; } = FocusControl.None;
-
-      /// <summary>
-      /// The viewer ids of the selected elements. A pick in the viewer selects the elements'
-      /// rows and their linked tasks.
-      /// </summary>
-      public HashSet<string> ViewerSelectedIds
-      {
-         get => _viewerSelectedIds;
-         set
-         {
-            _viewerSelectedIds = value;
-            if (FocusControl == FocusControl.Viewer)
-               SelectElements(value.Where(_rowsByViewerId.ContainsKey).Select(id => _rowsByViewerId[id]), FocusControl.Viewer);
-         }
-      }
-
-      /// <summary>
-      /// The selected inventory rows. Rows selected in the inventory select their elements (a
-      /// group row stands for the elements under it) and their linked tasks.
-      /// </summary>
-      public ObservableCollection<object> TreeGridSelectedItems
-      {
-         get => _treeGridSelectedItems;
-         set
-         {
-            _treeGridSelectedItems = value;
-            if (FocusControl == FocusControl.Inventory)
-               SelectElements(ElementRows(value), FocusControl.Inventory);
-         }
-      }
-
-      /// <summary>
-      /// The selected schedule tasks. Tasks selected in the Gantt chart set only these, so that a
-      /// link can join the elements chosen before to the tasks chosen now.
-      /// </summary>
-      public ObservableCollection<object> ScheduleSelectedItems
-      {
-         get => _scheduleSelectedItems;
-         set => _scheduleSelectedItems = value;
-      }
-
-      public ObservableCollection<object> TreeGridUpdatesSelectedItems { get; set; }
-
-      /// <summary>
-      /// The differences between the model and the schedule that Compare found.
-      /// </summary>
-      public ObservableCollection<CompareItem> CompareItems
-      {
-         get => _compareItems;
-         private set { _compareItems = value; OnPropertyChanged(); }
-      }
-
-      /// <summary>
-      /// The tasks changed by Update that Commit has not sent yet.
-      /// </summary>
-      public List<TaskDetailsEx> UpdatedTasks { get; private set; } = new List<TaskDetailsEx>();
-
-      public IList GanttGridSelectedNodes { get; set; }
-      public IList GanttFilteredGridSelectedNodes { get; set; }
-
-      public int WeeksLookAhead { get; set; }
 
       #endregion
 
@@ -362,7 +204,8 @@ namespace ScheduleIntegrator.ViewModels
             ScheduleDataSource scheduleDataSource = GetScheduleDataSource(SchIntSettings.DBLoginParams);
             int projId = SchIntSettings.ScheduleProjectId;
             List<TaskDetailsEx> tasks = await Task.Run(() => scheduleDataSource.Load(projId));
-            SchToRennotorMapping.ScheduleActivityPropIdToInstDict = ScheduleActivityProps.ScheduleProperties.ToDictionary(p => p.Id);
+            SchToRennotorMapping.ScheduleActivityPropIdToInstDict =
+               ScheduleActivityProps.ScheduleProperties.ToDictionary(p => p.Id);
             SchToRennotorMapping.ScheduleActivityCodeTypeIdToInstDict =
                await Task.Run(() => scheduleDataSource.GetScheduleActivityCodeTypeIdToInstDict(projId));
             ScheduleDataSource = scheduleDataSource;
@@ -390,11 +233,15 @@ namespace ScheduleIntegrator.ViewModels
          try
          {
             FederatedGrid grid = AssembleM.GetGrid(view);
-            SchToRennotorMapping.RennotorPropIdToInstDict = AssembleM.GetProperties(view.ProjectId).ToDictionary(p => p.Id);
+            SchToRennotorMapping.RennotorPropIdToInstDict =
+               AssembleM.GetProperties(view.ProjectId).ToDictionary(p => p.Id);
             AssembleView = view;
             Grid = GetInventory(grid, view);
             SelectElements(Enumerable.Empty<SchIntTreeGridRow>(), FocusControl.None);
-            LoadViewParams = new LoadHoopsViewControlParams { Client = AssembleM.Client, FederatedView = view, ModelIds = view.ModelIds };
+            LoadViewParams = new LoadHoopsViewControlParams
+            {
+               Client = AssembleM.Client, FederatedView = view, ModelIds = view.ModelIds
+            };
          }
          catch (Exception ex)
          {
@@ -461,7 +308,8 @@ namespace ScheduleIntegrator.ViewModels
             if (SchIntSettings.AssembleLoginParams != null)
             {
                AssembleM.Login(SchIntSettings.AssembleLoginParams.URI);
-               OpenAssemble(AssembleM.GetViews(SchIntSettings.AssembleProjectId).Single(v => v.Id == SchIntSettings.AssembleViewId));
+               OpenAssemble(AssembleM.GetViews(SchIntSettings.AssembleProjectId)
+                  .Single(v => v.Id == SchIntSettings.AssembleViewId));
             }
             if (SchIntSettings.DBLoginParams != null)
                await OpenSchedule();
@@ -540,7 +388,8 @@ namespace ScheduleIntegrator.ViewModels
                change(activityCodes);
                activityIds[row] = activityCodes.ToPropertyString(taskCodeToTaskDict) ?? "";
             }
-            AssembleM.SetPropertyValues(SchIntTreeGridRow._activityId, activityIds.ToDictionary(a => a.Key.AssembleId, a => a.Value));
+            AssembleM.SetPropertyValues(SchIntTreeGridRow._activityId,
+               activityIds.ToDictionary(a => a.Key.AssembleId, a => a.Value));
             foreach (var activityId in activityIds)
                activityId.Key.SetActivityId(activityId.Value);
          }
@@ -567,7 +416,8 @@ namespace ScheduleIntegrator.ViewModels
             int projId = SchIntSettings.ScheduleProjectId;
             await Task.Run(() =>
             {
-               Dictionary<int, Dictionary<int, int>> codeIds = ScheduleDataSource.GetScheduleActivityCodeIds(mappings, projId);
+               Dictionary<int, Dictionary<int, int>> codeIds =
+                  ScheduleDataSource.GetScheduleActivityCodeIds(mappings, projId);
                Dictionary<int, string> codeValues = ScheduleDataSource.GetActvityCodeIdToValues(mappings, projId);
                foreach (SchIntTreeGridRow element in elements)
                {
@@ -608,8 +458,8 @@ namespace ScheduleIntegrator.ViewModels
       {
          Dictionary<string, TaskDetailsEx> taskCodeToTaskDict = ScheduleDataSource.GetTaskCodeToTaskDict();
          List<TaskDetailsEx> tasks = new ActivityCodes(element.ActivityID).Codes.Where(taskCodeToTaskDict.ContainsKey)
-                                                                                .Select(code => taskCodeToTaskDict[code])
-                                                                                .OrderBy(t => t.StartDate).ToList();
+            .Select(code => taskCodeToTaskDict[code])
+            .OrderBy(t => t.StartDate).ToList();
          return tasks.Count == 0 ? null : new SchedulePropParams(tasks, tasks.FirstOrDefault(t => t.Progress < 100.0));
       }
 
@@ -618,7 +468,7 @@ namespace ScheduleIntegrator.ViewModels
       /// type that the first ("F:") or next ("N:") task has. Dates are written as ISO dates.
       /// </summary>
       private static string GetPublishValue(SchToRennotorMapping mapping, SchedulePropParams spp,
-                                            Dictionary<int, Dictionary<int, int>> codeIds, Dictionary<int, string> codeValues)
+         Dictionary<int, Dictionary<int, int>> codeIds, Dictionary<int, string> codeValues)
       {
          if (mapping.SchPropType == SchToRennotorMappingType.ActivityCode)
          {
@@ -643,22 +493,27 @@ namespace ScheduleIntegrator.ViewModels
          {
             Dictionary<string, TaskDetailsEx> taskCodeToTaskDict = ScheduleDataSource.GetTaskCodeToTaskDict();
             List<SchToRennotorMapping> mappings = SchIntSettings.SchToAssblMappings
-               .Where(m => m.SchPropType == SchToRennotorMappingType.ActivityProp && ScheduleActivityProp.HasTaskDetailsExProperty(m.SchedulePropertyId)).ToList();
+               .Where(m => m.SchPropType == SchToRennotorMappingType.ActivityProp
+                           && ScheduleActivityProp.HasTaskDetailsExProperty(m.SchedulePropertyId)).ToList();
             var values = new List<(TaskDetailsEx Task, SchToRennotorMapping Mapping, string Value, AssembleId Id)>();
             var unknownCodes = new List<(string Code, AssembleId Id)>();
             foreach (SchIntTreeGridRow element in SelectedElements())
             {
-               unknownCodes.AddRange(new ActivityCodes(element.ActivityID).Codes.Where(c => !taskCodeToTaskDict.ContainsKey(c)).Select(c => (c, element.AssembleId)));
+               unknownCodes.AddRange(new ActivityCodes(element.ActivityID).Codes
+                  .Where(c => !taskCodeToTaskDict.ContainsKey(c)).Select(c => (c, element.AssembleId)));
                TaskDetailsEx nextTask = GetSchedulePropParams(element)?.NextTask;
                if (nextTask == null || mappings.Count == 0)
                   continue;
                var properties = AssembleM.GetDetails(element.AssembleId).Properties;
-               values.AddRange(mappings.Select(m => (nextTask, m, properties.FirstOrDefault(p => p.Name == m.RennotorPropertyId)?.Value?.ToString() ?? "", element.AssembleId)));
+               values.AddRange(mappings.Select(m => (nextTask, m,
+                  properties.FirstOrDefault(p => p.Name == m.RennotorPropertyId)?.Value?.ToString() ?? "",
+                  element.AssembleId)));
             }
             var compareItems = new ObservableCollection<CompareItem>();
             foreach (var same in values.GroupBy(v => (v.Task, v.Mapping, v.Value)))
             {
-               CompareItem compareItem = GetCompareItem(same.Key.Task, same.Key.Mapping, same.Key.Value, same.Select(v => v.Id).ToList());
+               CompareItem compareItem =
+                  GetCompareItem(same.Key.Task, same.Key.Mapping, same.Key.Value, same.Select(v => v.Id).ToList());
                if (!compareItem.IsSame())
                   compareItems.Add(compareItem);
             }
@@ -672,7 +527,8 @@ namespace ScheduleIntegrator.ViewModels
          }
       }
 
-      private static CompareItem GetCompareItem(TaskDetailsEx task, SchToRennotorMapping mapping, string value, List<AssembleId> ids)
+      private static CompareItem GetCompareItem(TaskDetailsEx task, SchToRennotorMapping mapping, string value,
+         List<AssembleId> ids)
       {
          try
          {
@@ -708,7 +564,8 @@ namespace ScheduleIntegrator.ViewModels
       {
          foreach (CompareItemUpdate compareItem in TreeGridUpdatesSelectedItems.OfType<CompareItemUpdate>().ToList())
          {
-            compareItem.SchToRennotorMapping.TaskDetailsExPropInfo.SetValue(compareItem.TaskDetailsEx, compareItem.GetTaskDetailsUpdateValue());
+            compareItem.SchToRennotorMapping.TaskDetailsExPropInfo.SetValue(compareItem.TaskDetailsEx,
+               compareItem.GetTaskDetailsUpdateValue());
             if (!UpdatedTasks.Contains(compareItem.TaskDetailsEx))
                UpdatedTasks.Add(compareItem.TaskDetailsEx);
             CompareItems.Remove(compareItem);
@@ -736,17 +593,35 @@ namespace ScheduleIntegrator.ViewModels
          }
       }
 
-      internal void ShowAll(ViewerWindowsFormHost viewer) => ProcessTreeGridRows(new ShowTreeGridRow(), _rowsByViewerId.Values, viewer);
+      internal void ShowAll(ViewerWindowsFormHost viewer)
+      {
+         ProcessTreeGridRows(new ShowTreeGridRow(), _rowsByViewerId.Values, viewer);
+      }
 
-      internal void ShowSelected(ViewerWindowsFormHost viewer) => ProcessTreeGridRows(new ShowTreeGridRow(), SelectedElements(), viewer);
+      internal void ShowSelected(ViewerWindowsFormHost viewer)
+      {
+         ProcessTreeGridRows(new ShowTreeGridRow(), SelectedElements(), viewer);
+      }
 
-      internal void ShowScheduled(ViewerWindowsFormHost viewer) => ProcessTreeGridRows(new ShowScheduleTreeGridRow(), _rowsByViewerId.Values, viewer);
+      internal void ShowScheduled(ViewerWindowsFormHost viewer)
+      {
+         ProcessTreeGridRows(new ShowScheduleTreeGridRow(), _rowsByViewerId.Values, viewer);
+      }
 
-      internal void HideAll(ViewerWindowsFormHost viewer) => ProcessTreeGridRows(new HideTreeGridRow(), _rowsByViewerId.Values, viewer);
+      internal void HideAll(ViewerWindowsFormHost viewer)
+      {
+         ProcessTreeGridRows(new HideTreeGridRow(), _rowsByViewerId.Values, viewer);
+      }
 
-      internal void HideSelected(ViewerWindowsFormHost viewer) => ProcessTreeGridRows(new HideTreeGridRow(), SelectedElements(), viewer);
+      internal void HideSelected(ViewerWindowsFormHost viewer)
+      {
+         ProcessTreeGridRows(new HideTreeGridRow(), SelectedElements(), viewer);
+      }
 
-      internal void HideScheduled(ViewerWindowsFormHost viewer) => ProcessTreeGridRows(new HideScheduledTreeGridRow(), _rowsByViewerId.Values, viewer);
+      internal void HideScheduled(ViewerWindowsFormHost viewer)
+      {
+         ProcessTreeGridRows(new HideScheduledTreeGridRow(), _rowsByViewerId.Values, viewer);
+      }
 
       /// <summary>
       /// Among the selected elements, shows those with a code that no schedule task has and hides
@@ -754,9 +629,11 @@ namespace ScheduleIntegrator.ViewModels
       /// </summary>
       internal void FindInvalidTasks(ViewerWindowsFormHost viewer)
       {
-         var findInvalid = new FindTreeGridRowsWithInvalidTasks(new HashSet<string>(ScheduleDataSource.GetTaskCodeToTaskDict().Keys));
+         var findInvalid =
+            new FindTreeGridRowsWithInvalidTasks(new HashSet<string>(ScheduleDataSource.GetTaskCodeToTaskDict().Keys));
          List<SchIntTreeGridRow> selected = SelectedElements().ToList();
-         ProcessTreeGridRows(new HideTreeGridRow(), selected.Where(r => !findInvalid.IncludeTreeGridRowForProcessing(r)), viewer);
+         ProcessTreeGridRows(new HideTreeGridRow(),
+            selected.Where(r => !findInvalid.IncludeTreeGridRowForProcessing(r)), viewer);
          ProcessTreeGridRows(findInvalid, selected, viewer);
       }
 
@@ -769,8 +646,9 @@ namespace ScheduleIntegrator.ViewModels
          DateTime start = GanttTaskStartDateFilter;
          DateTime end = start.AddDays(7 * WeeksLookAhead);
          Dictionary<string, TaskDetailsEx> taskCodeToTaskDict = ScheduleDataSource.GetTaskCodeToTaskDict();
-         bool IsActive(SchIntTreeGridRow row) => new ActivityCodes(row.ActivityID).Codes.Where(taskCodeToTaskDict.ContainsKey)
-                                                                                      .Any(c => taskCodeToTaskDict[c].StartDate <= end && taskCodeToTaskDict[c].FinishDate >= start);
+         bool IsActive(SchIntTreeGridRow row) =>
+            new ActivityCodes(row.ActivityID).Codes.Where(taskCodeToTaskDict.ContainsKey)
+               .Any(c => taskCodeToTaskDict[c].StartDate <= end && taskCodeToTaskDict[c].FinishDate >= start);
          ProcessTreeGridRows(new HideTreeGridRow(), _rowsByViewerId.Values.Where(r => !IsActive(r)), viewer);
          ProcessTreeGridRows(new ShowTreeGridRow(), _rowsByViewerId.Values.Where(IsActive), viewer);
       }
@@ -779,12 +657,14 @@ namespace ScheduleIntegrator.ViewModels
       /// Runs the processor over the rows it takes, then shows or hides their elements in the
       /// viewer, and shows the inventory's rows anew with their styles.
       /// </summary>
-      private void ProcessTreeGridRows(ITreeGridRowProcessor processor, IEnumerable<TreeGridRow> rows, ViewerWindowsFormHost viewer)
+      private void ProcessTreeGridRows(ITreeGridRowProcessor processor, IEnumerable<TreeGridRow> rows,
+         ViewerWindowsFormHost viewer)
       {
          var processedItems = new HashSet<AssembleId>();
          foreach (TreeGridRow row in rows.Where(processor.IncludeTreeGridRowForProcessing).ToList())
             processor.ProcessTreeGridRow(row, processedItems);
-         processor.SetVisibility(viewer?.Child as HoopsViewControl, new HashSet<string>(processedItems.Select(id => id.ViewerId)));
+         processor.SetVisibility(viewer?.Child as HoopsViewControl,
+            new HashSet<string>(processedItems.Select(id => id.ViewerId)));
          Grid = new ObservableCollection<TreeGridRow>(Grid);
       }
 
@@ -797,7 +677,8 @@ namespace ScheduleIntegrator.ViewModels
       {
          _filteredTaskCodeToTaskDict = new Dictionary<string, TaskDetailsEx>();
          bool Matches(TaskDetailsEx task) =>
-            (string.IsNullOrWhiteSpace(GanttTaskNameFilter) || task.TaskName.Contains(GanttTaskNameFilter.Trim(), StringComparison.CurrentCultureIgnoreCase))
+            (string.IsNullOrWhiteSpace(GanttTaskNameFilter)
+               || task.TaskName.Contains(GanttTaskNameFilter.Trim(), StringComparison.CurrentCultureIgnoreCase))
             && (!GanttTaskStartDateFilterIsChecked || task.StartDate.Date >= GanttTaskStartDateFilter.Date)
             && (!GanttTaskEndDateFilterIsChecked || task.FinishDate.Date <= GanttTaskEndDateFilter.Date);
          TaskDetailsEx Filter(TaskDetailsEx node)
@@ -808,14 +689,16 @@ namespace ScheduleIntegrator.ViewModels
                   return null;
                return _filteredTaskCodeToTaskDict[node.TaskCode] = Copy(node);
             }
-            List<TaskDetailsEx> children = node.Child.Cast<TaskDetailsEx>().Select(Filter).Where(c => c != null).ToList();
+            List<TaskDetailsEx> children =
+               node.Child.Cast<TaskDetailsEx>().Select(Filter).Where(c => c != null).ToList();
             if (children.Count == 0)
                return null;
             TaskDetailsEx wbs = Copy(node);
             children.ForEach(wbs.Child.Add);
             return wbs;
          }
-         ScheduleItemsFiltered = new ObservableCollection<TaskDetailsEx>(ScheduleItems.Select(Filter).Where(t => t != null));
+         ScheduleItemsFiltered =
+            new ObservableCollection<TaskDetailsEx>(ScheduleItems.Select(Filter).Where(t => t != null));
          InFilterScheduleMode = true;
       }
 
@@ -865,9 +748,11 @@ namespace ScheduleIntegrator.ViewModels
       {
          try
          {
-            Rule rule = WpfControlLibrary.PropertyRow.GetRule(InstancePropertiesSelectedItems.Where(p => p.GetType() == typeof(WpfControlLibrary.PropertyRow)));
+            Rule rule = WpfControlLibrary.PropertyRow.GetRule(
+               InstancePropertiesSelectedItems.Where(p => p.GetType() == typeof(WpfControlLibrary.PropertyRow)));
             var instanceIds = new HashSet<int>(AssembleM.FindInstances(AssembleView, rule));
-            SelectElements(_rowsByViewerId.Values.Where(r => instanceIds.Contains(r.AssembleId.InstanceId)), FocusControl.None);
+            SelectElements(_rowsByViewerId.Values.Where(r => instanceIds.Contains(r.AssembleId.InstanceId)),
+               FocusControl.None);
          }
          catch (Exception ex)
          {
@@ -880,12 +765,14 @@ namespace ScheduleIntegrator.ViewModels
       /// </summary>
       private IEnumerable<SchIntTreeGridRow> SelectedElements()
       {
-         return (ViewerSelectedIds ?? new HashSet<string>()).Where(_rowsByViewerId.ContainsKey).Select(id => _rowsByViewerId[id]);
+         return (ViewerSelectedIds ?? new HashSet<string>()).Where(_rowsByViewerId.ContainsKey)
+            .Select(id => _rowsByViewerId[id]);
       }
 
       private List<string> SelectedTaskCodes()
       {
-         return ScheduleSelectedItems.OfType<TaskDetailsEx>().Where(t => t.TaskCode != null).Select(t => t.TaskCode).ToList();
+         return ScheduleSelectedItems.OfType<TaskDetailsEx>().Where(t => t.TaskCode != null)
+            .Select(t => t.TaskCode).ToList();
       }
 
       /// <summary>
@@ -913,18 +800,20 @@ namespace ScheduleIntegrator.ViewModels
          if (source != FocusControl.Viewer)
          {
             _viewerSelectedIds = new HashSet<string>(elements.Select(r => r.AssembleId.ViewerId));
-            OnPropertyChanged(nameof(ViewerSelectedIds));
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("ViewerSelectedIds"));
          }
          if (source != FocusControl.Inventory)
          {
             _treeGridSelectedItems = new ObservableCollection<object>(elements);
-            OnPropertyChanged(nameof(TreeGridSelectedItems));
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("TreeGridSelectedItems"));
          }
-         Dictionary<string, TaskDetailsEx> tasks = InFilterScheduleMode ? _filteredTaskCodeToTaskDict
-                                                   : ScheduleDataSource?.GetTaskCodeToTaskDict() ?? new Dictionary<string, TaskDetailsEx>();
-         _scheduleSelectedItems = new ObservableCollection<object>(elements.SelectMany(r => new ActivityCodes(r.ActivityID).Codes)
-                                                                           .Distinct().Where(tasks.ContainsKey).Select(code => tasks[code]));
-         OnPropertyChanged(nameof(ScheduleSelectedItems));
+         Dictionary<string, TaskDetailsEx> tasks = InFilterScheduleMode
+            ? _filteredTaskCodeToTaskDict
+            : ScheduleDataSource?.GetTaskCodeToTaskDict() ?? new Dictionary<string, TaskDetailsEx>();
+         _scheduleSelectedItems = new ObservableCollection<object>(
+            elements.SelectMany(r => new ActivityCodes(r.ActivityID).Codes)
+               .Distinct().Where(tasks.ContainsKey).Select(code => tasks[code]));
+         PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("ScheduleSelectedItems"));
       }
 
       /// <summary>
@@ -933,13 +822,208 @@ namespace ScheduleIntegrator.ViewModels
       private void ShowError(Exception ex)
       {
          _logger.Error(ex);
-         MessageBox.Show(ScheduleIntegratorException.GetMessage(ex), "Error occured", MessageBoxButton.OK, MessageBoxImage.Stop);
+         MessageBox.Show(ScheduleIntegratorException.GetMessage(ex),
+            "Error occured", MessageBoxButton.OK, MessageBoxImage.Stop);
       }
 
-      private void OnPropertyChanged([CallerMemberName] string propertyName = null)
+      #endregion
+
+      #region Public properties
+
+      public AssembleModel AssembleM { get; } = new AssembleModel();
+
+      public SchIntSettings SchIntSettings { get; internal set; } = new SchIntSettings();
+
+      /// <summary>
+      /// The model view that is open.
+      /// </summary>
+      public FederatedView AssembleView { get; private set; }
+
+      public ScheduleDataSource ScheduleDataSource { get; internal set; }
+
+      public string Title
       {
-         PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+         get { return _title; }
+         private set
+         {
+            _title = value;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Title"));
+         }
       }
+
+      public bool IsBusy
+      {
+         get { return _isBusy; }
+         private set
+         {
+            _isBusy = value;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("IsBusy"));
+         }
+      }
+
+      public bool IsPublishing
+      {
+         get { return _isPublishing; }
+         private set
+         {
+            _isPublishing = value;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("IsPublishing"));
+         }
+      }
+
+      /// <summary>
+      /// True while the filtered Gantt chart is shown in place of the full one.
+      /// </summary>
+      public bool InFilterScheduleMode
+      {
+         get { return _inFilterScheduleMode; }
+         private set
+         {
+            _inFilterScheduleMode = value;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("InFilterScheduleMode"));
+         }
+      }
+
+      /// <summary>
+      /// The schedule tasks shown in the Gantt chart: the project node with the WBS and tasks
+      /// under it.
+      /// </summary>
+      public ObservableCollection<TaskDetailsEx> ScheduleItems
+      {
+         get { return _scheduleItems; }
+         private set
+         {
+            _scheduleItems = value;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("ScheduleItems"));
+         }
+      }
+
+      /// <summary>
+      /// The tasks of the filtered Gantt chart: copies of the tasks the filter keeps, under copies
+      /// of their WBS nodes.
+      /// </summary>
+      public ObservableCollection<TaskDetailsEx> ScheduleItemsFiltered
+      {
+         get { return _scheduleItemsFiltered; }
+         private set
+         {
+            _scheduleItemsFiltered = value;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("ScheduleItemsFiltered"));
+         }
+      }
+
+      public string GanttTaskNameFilter { get; set; }
+      public bool GanttTaskStartDateFilterIsChecked { get; set; }
+      public DateTime GanttTaskStartDateFilter { get; set; }
+      public bool GanttTaskEndDateFilterIsChecked { get; set; }
+      public DateTime GanttTaskEndDateFilter { get; set; }
+
+      /// <summary>
+      /// The details of the element whose properties are shown.
+      /// </summary>
+      public Details InstanceProperties
+      {
+         get { return _instanceProperties; }
+         private set
+         {
+            _instanceProperties = value;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("InstanceProperties"));
+         }
+      }
+
+      public List<WpfControlLibrary.PropertyRow> InstancePropertiesSelectedItems { get; set; } =
+         new List<WpfControlLibrary.PropertyRow>();
+
+      /// <summary>
+      /// The inventory tree: group rows with the element rows under them.
+      /// </summary>
+      public ObservableCollection<TreeGridRow> Grid
+      {
+         get { return _grid; }
+         private set
+         {
+            _grid = value;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Grid"));
+         }
+      }
+
+      public LoadHoopsViewControlParams LoadViewParams
+      {
+         get { return _loadViewParams; }
+         private set
+         {
+            _loadViewParams = value;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("LoadViewParams"));
+         }
+      }
+
+      public FocusControl FocusControl { get; set; } = FocusControl.None;
+
+      /// <summary>
+      /// The viewer ids of the selected elements. A pick in the viewer selects the elements'
+      /// rows and their linked tasks.
+      /// </summary>
+      public HashSet<string> ViewerSelectedIds
+      {
+         get { return _viewerSelectedIds; }
+         set
+         {
+            _viewerSelectedIds = value;
+            if (FocusControl == FocusControl.Viewer)
+               SelectElements(value.Where(_rowsByViewerId.ContainsKey).Select(id => _rowsByViewerId[id]),
+                  FocusControl.Viewer);
+         }
+      }
+
+      /// <summary>
+      /// The selected inventory rows. Rows selected in the inventory select their elements (a
+      /// group row stands for the elements under it) and their linked tasks.
+      /// </summary>
+      public ObservableCollection<object> TreeGridSelectedItems
+      {
+         get { return _treeGridSelectedItems; }
+         set
+         {
+            _treeGridSelectedItems = value;
+            if (FocusControl == FocusControl.Inventory)
+               SelectElements(ElementRows(value), FocusControl.Inventory);
+         }
+      }
+
+      /// <summary>
+      /// The selected schedule tasks. Tasks selected in the Gantt chart set only these, so that a
+      /// link can join the elements chosen before to the tasks chosen now.
+      /// </summary>
+      public ObservableCollection<object> ScheduleSelectedItems
+      {
+         get { return _scheduleSelectedItems; }
+         set { _scheduleSelectedItems = value; }
+      }
+
+      public ObservableCollection<object> TreeGridUpdatesSelectedItems { get; set; }
+
+      /// <summary>
+      /// The differences between the model and the schedule that Compare found.
+      /// </summary>
+      public ObservableCollection<CompareItem> CompareItems
+      {
+         get { return _compareItems; }
+         private set
+         {
+            _compareItems = value;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("CompareItems"));
+         }
+      }
+
+      /// <summary>
+      /// The tasks changed by Update that Commit has not sent yet.
+      /// </summary>
+      public List<TaskDetailsEx> UpdatedTasks { get; private set; } = new List<TaskDetailsEx>();
+
+      public IList GanttGridSelectedNodes { get; set; }
+      public IList GanttFilteredGridSelectedNodes { get; set; }
+
+      public int WeeksLookAhead { get; set; }
 
       #endregion
    }

@@ -105,7 +105,8 @@ namespace ScheduleIntegrator.ViewModels
       private void ShowError(Exception ex)
       {
          _logger.Error(ex);
-         MessageBox.Show(ScheduleIntegratorException.GetMessage(ex), "Error occured", MessageBoxButton.OK, MessageBoxImage.Stop);
+         MessageBox.Show(ScheduleIntegratorException.GetMessage(ex),
+            "Error occured", MessageBoxButton.OK, MessageBoxImage.Stop);
       }
 
       #endregion
@@ -114,8 +115,8 @@ namespace ScheduleIntegrator.ViewModels
 
       public System.Windows.Forms.DialogResult DialogResult
       {
-         get => (System.Windows.Forms.DialogResult)_dialogResult;
-         set => _dialogResult = (int)value;
+         get { return (System.Windows.Forms.DialogResult)_dialogResult; }
+         set { _dialogResult = (int)value; }
       }
 
       public AssembleModel Assemble { get; set; }
@@ -131,7 +132,7 @@ namespace ScheduleIntegrator.ViewModels
 
       public string EmailAddress
       {
-         get => _emailAddress;
+         get { return _emailAddress; }
          set
          {
             _emailAddress = value;
@@ -141,7 +142,7 @@ namespace ScheduleIntegrator.ViewModels
 
       public List<Project> AssembleProjects
       {
-         get => _assembleProjects;
+         get { return _assembleProjects; }
          private set
          {
             _assembleProjects = value;
@@ -154,7 +155,7 @@ namespace ScheduleIntegrator.ViewModels
       /// </summary>
       public Project AssembleProject
       {
-         get => _assembleProject;
+         get { return _assembleProject; }
          set
          {
             _assembleProject = value;
@@ -166,7 +167,7 @@ namespace ScheduleIntegrator.ViewModels
 
       public List<FederatedView> AssembleViews
       {
-         get => _assembleViews;
+         get { return _assembleViews; }
          private set
          {
             _assembleViews = value;
@@ -176,7 +177,7 @@ namespace ScheduleIntegrator.ViewModels
 
       public FederatedView AssembleView
       {
-         get => _assembleView;
+         get { return _assembleView; }
          set
          {
             _assembleView = value;

@@ -30,7 +30,7 @@ namespace ScheduleIntegrator.Tests
         static string ModelValue(string modelFile, string id, string property)
         {
             var (model, view) = ModelSideTests.SignedIn(modelFile);
-            var element = new Assemble.Desktop.Common.Models.AssembleId(new Dictionary<string, string> { ["Id"] = id, ["ModelVersionId"] = "0" }, view);
+            var element = new Assemble.Desktop.Common.Models.AssembleId(new Dictionary<string, string> { ["Id"] = id }, view);
             return model.GetDetails(element).Properties.SingleOrDefault(p => p.Name == property)?.Value?.ToString();
         }
 

@@ -12,12 +12,10 @@ namespace Assemble.Desktop.Common.Models
         public AssembleId(Dictionary<string, string> row, FederatedView view)
         {
             InstanceId = int.Parse(row[TreeGridRow._rowId]);
-            ModelVersionId = int.Parse(row[TreeGridRow._modelVersionId]);
             ProjectId = view.ProjectId;
         }
 
         public int InstanceId { get; }
-        public int ModelVersionId { get; }
         public int ProjectId { get; }
 
         /// <summary>

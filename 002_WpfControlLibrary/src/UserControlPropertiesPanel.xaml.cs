@@ -18,7 +18,7 @@ namespace WpfControlLibrary
         private static bool _trackExpandedNodes = true;
 
         public static readonly DependencyProperty DetailsProperty = DependencyProperty.Register("Details", typeof(Details), typeof(UserControlPropertiesPanel), new PropertyMetadata(DetailsProperty_PropertyChanged));
-        public static readonly DependencyProperty SelectedPropertiesProperty = DependencyProperty.Register("SelectedProperties", typeof(List<PropertyRow>), typeof(UserControlPropertiesPanel), new PropertyMetadata());
+        public static readonly DependencyProperty SelectedPropertiesProperty = DependencyProperty.Register("SelectedProperties", typeof(List<PropertyRow>), typeof(UserControlPropertiesPanel), new PropertyMetadata(new List<PropertyRow>()));
 
         public Details Details
         {
@@ -38,7 +38,6 @@ namespace WpfControlLibrary
         {
             InitializeComponent();
             sfTreeGrid.ItemsSource = _props;
-            SelectedProperties = new List<PropertyRow>();
         }
 
         private static void DetailsProperty_PropertyChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e)

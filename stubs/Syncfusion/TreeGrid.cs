@@ -136,11 +136,11 @@ namespace Syncfusion.UI.Xaml.TreeGrid
         }
 
         /// <summary>
-        /// Setting it makes the item current without changing the selection.
+        /// The current item: setting it makes the item current without changing the selection.
         /// </summary>
         public new object SelectedItem
         {
-            get => base.SelectedItem;
+            get => CurrentItem;
             set => CurrentItem = value;
         }
 

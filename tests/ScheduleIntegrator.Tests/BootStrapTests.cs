@@ -39,7 +39,7 @@ namespace ScheduleIntegrator.Tests
                 var local = bootStrap.GetDBLoginParams("Local");
                 Assert.Equal((P6DBType.SQLite, "p6.db", 0, "admin"), (local.DBType, local.Instance, local.Port, local.Username));
                 var cloud = bootStrap.GetDBLoginParams("Cloud");
-                Assert.Equal((P6DBType.CloudServer, "https://p6.example.com:<port def:8206>/p6ws"), (cloud.DBType, cloud.Instance));
+                Assert.Equal((P6DBType.CloudServer, "https://p6.example.com:8206/p6ws"), (cloud.DBType, cloud.Instance));
                 var oracle = bootStrap.GetDBLoginParams("PMDB");
                 Assert.Equal((P6DBType.Oracle, "dbhost", 1600, "privuser"), (oracle.DBType, oracle.Hostname, oracle.Port, oracle.Username));
                 Assert.Equal(P6DBType.SQLServer, bootStrap.GetDBLoginParams("Sql").DBType);

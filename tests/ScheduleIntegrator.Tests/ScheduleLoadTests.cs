@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using ScheduleIntegrator.Models;
@@ -67,10 +68,30 @@ namespace ScheduleIntegrator.Tests
         [Fact]
         public void XerFileLoadsTheProjectSchedule()
         {
-            var xer = Xer();
+            var login = new DBLoginParams { DBType = P6DBType.XER, Instance = XerPath };
+            var xer = new P6XERFile(login);
             Assert.Equal("100:PRJ", string.Join(",", xer.GetPrimaveraProjects().Select(p => p.Id + ":" + p.Name)));
             AssertScheduleShape(xer.Load(100));
             Assert.Equal(new[] { "A100", "A200", "B050", "B100" }, xer.GetTaskCodeToTaskDict().Keys.OrderBy(k => k));
+
+            // The same file gives another project its own root, and the first project again in a
+            // culture with a decimal comma, from a copy whose PROJWBS columns sit one place on.
+            Assert.Equal("Other Root", Assert.Single(xer.Load(200)).TaskName);
+            login.Instance = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xer");
+            string table = null;
+            File.WriteAllLines(login.Instance, File.ReadLines(XerPath).Select(l =>
+                (table = l.StartsWith("%T") ? l : table) == "%T\tPROJWBS" && l != table ? l.Insert(2, "\tx") : l));
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                AssertScheduleShape(xer.Load(100));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+                File.Delete(login.Instance);
+            }
         }
 
         [Fact]

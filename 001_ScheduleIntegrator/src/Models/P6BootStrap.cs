@@ -17,7 +17,7 @@ namespace ScheduleIntegrator.Models
 
     internal DBLoginParams GetDBLoginParams(string databaseAliasName)
     {
-      XmlNodeList dbNames = GetPrmBootstrapXML().SelectNodes(_dbNameXPath);
+      XmlNodeList dbNames = (GetPrmBootstrapXML() ?? throw new ScheduleIntegratorException("Primavera bootstrap file not found.")).SelectNodes(_dbNameXPath);
       foreach(var dbn in dbNames)
       {
         XmlElement dbNameElement = dbn as XmlElement;
@@ -40,11 +40,11 @@ namespace ScheduleIntegrator.Models
           if(dbLoginParams.DBType == P6DBType.CloudServer)
           {
             // For a cloud server, only the scheme and host are kept from the instance URL, and the
-            // fixed suffix shown is appended. If the pattern does not match, the instance text
-            // stays as read.
+            // web services' default port and path are appended. If the pattern does not match,
+            // the instance text stays as read.
             Match match = Regex.Match(dbLoginParams.Instance, @"^.*(https*:\/\/[\d.\w]+):\d{2,6}\/.*$");
             if (match.Success)
-              dbLoginParams.Instance = match.Groups[1]?.ToString() + ":<port def:8206>/p6ws";
+              dbLoginParams.Instance = match.Groups[1]?.ToString() + ":8206/p6ws";
 
           }
 

@@ -42,8 +42,9 @@ namespace ScheduleIntegrator.Models
 
     private void _sQLiteConnection_Disposed(object sender, EventArgs e)
     {
-      _sQLiteConnection.Disposed -= _sQLiteConnection_Disposed;
-      _sQLiteConnection = null;
+      (sender as SQLiteConnection).Disposed -= _sQLiteConnection_Disposed;
+      if (sender == _sQLiteConnection)
+        _sQLiteConnection = null;
     }
 
     protected virtual void Dispose(bool disposing)

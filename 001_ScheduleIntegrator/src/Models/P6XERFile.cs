@@ -2,6 +2,7 @@ using NLog;
 using Syncfusion.Windows.Controls.Gantt;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows;
@@ -49,6 +50,8 @@ namespace ScheduleIntegrator.Models
             _wbsIdToWbsDict = new Dictionary<int, WbsInfo>();
             _taskIdToTaskDict = new Dictionary<int, TaskDetailsEx>();
             var calendarInfoDict = new Dictionary<int, CalendarInfo>();
+            _rootTask = null;
+            _wbsChildrenProcessed = false;
 
             using (var sr = new StreamReader(_dBLoginParams.Instance))
             {
@@ -201,7 +204,7 @@ namespace ScheduleIntegrator.Models
 
             if (!string.IsNullOrWhiteSpace(values[_calendarColIndex.ProjId])
                 && int.Parse(values[_calendarColIndex.ProjId]) != projId) return null;
-            var info = new CalendarInfo(double.Parse(values[_calendarColIndex.DayHrCnt]), values[_calendarColIndex.ClndrData]);
+            var info = new CalendarInfo(double.Parse(values[_calendarColIndex.DayHrCnt], CultureInfo.InvariantCulture), values[_calendarColIndex.ClndrData]);
             return new LoadCalendarInfo(int.Parse(values[_calendarColIndex.ClndrId]), info);
         }
 
@@ -302,7 +305,7 @@ namespace ScheduleIntegrator.Models
         private double ParseDouble(string v)
         {
             if (string.IsNullOrWhiteSpace(v)) return 0;
-            return double.Parse(v);
+            return double.Parse(v, CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -322,13 +325,13 @@ namespace ScheduleIntegrator.Models
         {
             return GetProgress(
                                                 values[_taskColIndex.CompletePctType],
-                                                double.Parse(values[_taskColIndex.RemainDtrnHrCnt]),
-                                                double.Parse(values[_taskColIndex.TargetDrtnHrCnt]),
-                                                double.Parse(values[_taskColIndex.PhysCompletePct]),
-                                                double.Parse(values[_taskColIndex.ActWorkQty]),
-                                                double.Parse(values[_taskColIndex.ActThisPerEquipQty]),
-                                                double.Parse(values[_taskColIndex.RemainWorkQty]),
-                                                double.Parse(values[_taskColIndex.RemainEquipQty])
+                                                double.Parse(values[_taskColIndex.RemainDtrnHrCnt], CultureInfo.InvariantCulture),
+                                                double.Parse(values[_taskColIndex.TargetDrtnHrCnt], CultureInfo.InvariantCulture),
+                                                double.Parse(values[_taskColIndex.PhysCompletePct], CultureInfo.InvariantCulture),
+                                                double.Parse(values[_taskColIndex.ActWorkQty], CultureInfo.InvariantCulture),
+                                                double.Parse(values[_taskColIndex.ActThisPerEquipQty], CultureInfo.InvariantCulture),
+                                                double.Parse(values[_taskColIndex.RemainWorkQty], CultureInfo.InvariantCulture),
+                                                double.Parse(values[_taskColIndex.RemainEquipQty], CultureInfo.InvariantCulture)
                                                 );
         }
 
@@ -346,9 +349,9 @@ namespace ScheduleIntegrator.Models
                 AnticipatedFinishDate = ParseDate(values[_wbsColIndx.AnticipEndDate])
             };
 
-            // The root is the first WBS row whose value in column 6 is "y"; later matches are
+            // The root is the first WBS row whose proj_node_flag is "y"; later matches are
             // ignored, and if none matches the returned list holds a single null.
-            if (_rootTask == null && values[6].Trim().ToLowerInvariant().Equals("y")) _rootTask = wbs;
+            if (_rootTask == null && values[_wbsColIndx.ProjNodeFlag].Trim().ToLowerInvariant().Equals("y")) _rootTask = wbs;
 
             int parentTaskId = 0;
             // Falls back to the column right after parent_wbs_id when it is empty; rows with both
@@ -770,6 +773,7 @@ namespace ScheduleIntegrator.Models
             internal int WbsId { get; } = -1;
             internal int WbsName { get; } = -1;
             internal int ParentWbsId { get; } = -1;
+            internal int ProjNodeFlag { get; } = -1;
 
             public WbsColIndx(string line)
             {
@@ -782,6 +786,7 @@ namespace ScheduleIntegrator.Models
                 AnticipStartDate = values.IndexOf("anticip_start_date");
                 AnticipEndDate = values.IndexOf("anticip_end_date");
                 ProjId = values.IndexOf("proj_id");
+                ProjNodeFlag = values.IndexOf("proj_node_flag");
             }
         }
 

@@ -22,8 +22,8 @@ namespace ScheduleIntegrator.ViewModels {
          // Match all ACTCODEs in Assemble to Task Codes in Schedule
          // Get ActCodes from ActivityID
          ActivityCodes codes = new ActivityCodes((tgr as SchIntTreeGridRow).ActivityID);
-         // Intersect yields distinct codes, so [A, A] with A valid gives 1 against 2 and the row
-         // counts as invalid. Null Codes makes both counts null, which excludes the row.
+         // Codes is a set, so the counts differ only when a code is not a schedule task code.
+         // Null Codes makes both counts null, which excludes the row.
          var accompanyingValues = codes.Codes?.Intersect(_validTaskCodes).Count();
          var totalValues = codes.Codes?.Count();
          // Activity not mapped if not every value has a corresponding code

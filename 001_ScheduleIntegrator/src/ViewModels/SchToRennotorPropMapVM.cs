@@ -104,6 +104,10 @@ namespace ScheduleIntegrator.ViewModels
 				{
 					ValidateSchProp(value);
 					_schProp = value;
+					// A row flagged as a duplicate of this one is checked again against the new value.
+					foreach (UserControlSchToRennotorPropMap uc in StackPanelMapping.Children)
+						if ((uc.Content as Grid).DataContext is SchToRennotorPropMapVM vm && vm != this && vm.GetErrors(nameof(SchProp)) != null)
+							vm.ValidateSchProp(vm.SchProp);
 					PropertyChanged?.Invoke((object) this, new PropertyChangedEventArgs(nameof(SchProp)));
 				}
 			}
@@ -118,6 +122,9 @@ namespace ScheduleIntegrator.ViewModels
 				{
 					ValidateRennotorProp(value);
 					_rennotorProp = value;
+					foreach (UserControlSchToRennotorPropMap uc in StackPanelMapping.Children)
+						if ((uc.Content as Grid).DataContext is SchToRennotorPropMapVM vm && vm != this && vm.GetErrors(nameof(RennotorProp)) != null)
+							vm.ValidateRennotorProp(vm.RennotorProp);
 					PropertyChanged?.Invoke((object) this, new PropertyChangedEventArgs(nameof(RennotorProp)));
 				}
 			}
@@ -137,7 +144,7 @@ namespace ScheduleIntegrator.ViewModels
 				// This reference check skips the row's own selection.
 				if (o != this)
 				{
-					if ((o as SchToRennotorPropMapVM).RennotorProp?.Id == value.Id)
+					if (value != null && (o as SchToRennotorPropMapVM).RennotorProp?.Id == value.Id)
 					{
 						AddError(nameof(RennotorProp), "Property already has been mapped.");
 						return;
@@ -155,7 +162,7 @@ namespace ScheduleIntegrator.ViewModels
 				object o = (uc.Content as Grid).DataContext;
 				if (o != this)
 				{
-					if ((o as SchToRennotorPropMapVM).SchProp?.Id == value.Id)
+					if (value != null && (o as SchToRennotorPropMapVM).SchProp?.Id == value.Id)
 					{
 						AddError(nameof(SchProp), "Property already has been mapped.");
 						return;
